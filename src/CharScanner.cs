@@ -2,6 +2,10 @@ public class CharScanner:ScannerBase
 {
   private string source;
   private int position;
+  public CharScanner(string source)
+  {
+    this.source = source;
+  }
   public char ReadChar()
   {
     // Throws IndexOutOfRangeException when called after IsAtEnd returns true.

@@ -420,6 +420,12 @@ public static class CodeDomFactory
 
 public class ConversionVisitor : ExpressionVisitor
 {
+	public ConversionVisitor(SourceModel source, SourceModel target)
+	{
+		this.source = source;
+		this.target = target;
+	}
+
 	protected override SourceModel Visit(VisitContext ec)
 	{
 		// The visitor replaces source with a converter to the target's type and returns itself as

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 internal sealed class DeferredEventQueue
 {
-    private Queue<DeferredEventQueue.PendingEvent> _queue;
+    private Queue<DeferredEventQueue.PendingEvent> _queue = new Queue<DeferredEventQueue.PendingEvent>();
     public void Enqueue(EventHandler handler, object sender, EventArgs e)
     {
         // A null handler is dropped here, so Call never invokes null.

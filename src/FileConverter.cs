@@ -9,6 +9,11 @@ using Microsoft.VisualBasic.CompilerServices;
 
 public sealed class FileConverter
 {
+	public FileConverter(ConversionDirection direction)
+	{
+		this.direction = direction;
+	}
+
 	public string SourceExtension
 	{
 		get

@@ -38,7 +38,7 @@ public partial class MemberSorter : IComparer
         // short type name.
         if (ta.IsSubclassOf(typeof(System.MulticastDelegate)) != tb.IsSubclassOf(typeof(MulticastDelegate)))
         {
-            return ta.IsSubclassOf(typeof(System.MulticastDelegate)) ? -1 : 1;
+            return ta.IsSubclassOf(typeof(System.MulticastDelegate)) ? 1 : -1;
         }
         else
         {

@@ -4,6 +4,11 @@ public sealed class NodeScanner : INodeScanner
 {
     private readonly Dictionary<TreeNode, ScanResult> _results;
 
+    public NodeScanner(Dictionary<TreeNode, ScanResult> results)
+    {
+        _results = results;
+    }
+
     public ScanResult Scan(TreeNode node)
     {
         ScanResult result;

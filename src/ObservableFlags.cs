@@ -26,7 +26,7 @@ public class ObservableFlags : INotifyPropertyChanged
             if (_bracketStyle1 != value)
             {
                 _bracketStyle1 = value;
-                OnPropertyChanged("bracketStyle1");
+                OnPropertyChanged("IsModified");
             }
         }
     }
@@ -39,7 +39,7 @@ public class ObservableFlags : INotifyPropertyChanged
             if (_bracketStyle2 != value)
             {
                 _bracketStyle2 = value;
-                OnPropertyChanged("bracketStyle2");
+                OnPropertyChanged("IsReadOnly");
             }
         }
     }
@@ -52,7 +52,7 @@ public class ObservableFlags : INotifyPropertyChanged
             if (_bracketStyle3 != value)
             {
                 _bracketStyle3 = value;
-                OnPropertyChanged("bracketStyle3");
+                OnPropertyChanged("IsVisible");
             }
         }
     }
@@ -65,7 +65,7 @@ public class ObservableFlags : INotifyPropertyChanged
             if (_bracketStyle4 != value)
             {
                 _bracketStyle4 = value;
-                OnPropertyChanged("bracketStyle4");
+                OnPropertyChanged("IsSelected");
             }
         }
     }
@@ -91,7 +91,7 @@ public class ObservableFlags : INotifyPropertyChanged
             if (_ObservableCollection != value)
             {
                 _ObservableCollection = value;
-                OnPropertyChanged("ObservableCollection");
+                OnPropertyChanged("IsExpanded");
             }
         }
     }
@@ -117,7 +117,7 @@ public class ObservableFlags : INotifyPropertyChanged
             if (_RaseOnPropertyChanged != value)
             {
                 _RaseOnPropertyChanged = value;
-                OnPropertyChanged("RaseOnPropertyChanged");
+                OnPropertyChanged("IsActive");
             }
         }
     }
@@ -130,7 +130,7 @@ public class ObservableFlags : INotifyPropertyChanged
             if (_PrivateFields != value)
             {
                 _PrivateFields = value;
-                OnPropertyChanged("PrivateFields");
+                OnPropertyChanged("IsDirty");
             }
         }
     }
@@ -143,7 +143,7 @@ public class ObservableFlags : INotifyPropertyChanged
             if (_CreateConstructor != value)
             {
                 _CreateConstructor = value;
-                OnPropertyChanged("CreateConstructor");
+                OnPropertyChanged("IsLoaded");
             }
         }
     }
@@ -157,7 +157,7 @@ public class ObservableFlags : INotifyPropertyChanged
             if (_SetPrivateFields != value)
             {
                 _SetPrivateFields = value;
-                OnPropertyChanged("SetPrivateFields");
+                OnPropertyChanged("IsEnabled");
             }
         }
     }

@@ -6,6 +6,10 @@ public class StringScanner2 : ScannerBase
 {
     String input;
     int position;
+    public StringScanner2(String input)
+    {
+        this.input = input;
+    }
     public char Read()
     {
         // At end this returns char 0 without advancing, so only IsAtEnd tells a real NUL from the
@@ -38,6 +42,13 @@ public class ErrorReporter
     public SourcePosition End;
     public ErrorInfo Error;
     System.Text.StringBuilder output;
+    public ErrorReporter()
+    {
+        output = new System.Text.StringBuilder();
+        Start = WriteComment;
+        End = WriteComment;
+        Error = WriteTag;
+    }
     public String Report
     {
         get
@@ -61,9 +72,9 @@ public class ErrorReporter
 
 public class TreeBuilder : TreeBuilderBase
 {
-    System.Collections.Stack stack;
+    System.Collections.Stack stack = new System.Collections.Stack();
     SyntaxNode2 current;
-    System.Collections.ArrayList attrlist;
+    System.Collections.ArrayList attrlist = new System.Collections.ArrayList();
     public void Push(SyntaxNode2 block)
     {
         stack.Push(block);

@@ -9,6 +9,11 @@ public class StringScanner : ReaderBase
 
     private int position; // Current character
 
+    public StringScanner(string text)
+    {
+        this.text = text;
+    }
+
     // Description:
     //   Returns the next character and moves the current character forward
     // Value:

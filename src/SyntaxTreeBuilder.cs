@@ -59,5 +59,5 @@ public class SyntaxTreeBuilder : SyntaxNodeBase
 		return string.Format(Resources.SyntaxTreeBuilderText, new object[0]);
 	}
 
-	private Stack nodeStack;
+	private Stack nodeStack = new Stack();
 }

@@ -8,6 +8,11 @@ public class ProxyTypeGenerator : CodeGeneratorBase
 {
 	private ProxyKind baseType;
 
+	public ProxyTypeGenerator(ProxyKind baseType)
+	{
+		this.baseType = baseType;
+	}
+
 	public override void Destill(CodeNamespace cns, CodeTypeDeclaration ctd, Type type)
 	{
 		// A kind of 0 is handled like Abstract. It gets the data controller base and a hint

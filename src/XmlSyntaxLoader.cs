@@ -94,6 +94,19 @@ public static class XmlSyntaxLoader
         return Load(ReadSyntaxDefinition(reader), resolver);
     }
 
+    /// <summary>
+    /// Reads a schema and compiles it into a set; errors in the schema go to OnValidationError.
+    /// </summary>
+    internal static XmlSchemaSet LoadSchemaSet(XmlReader schemaInput)
+    {
+        _ValidationEventHandler = OnValidationError;
+        XmlSchemaSet schemaSet = new XmlSchemaSet();
+        schemaSet.ValidationEventHandler += _ValidationEventHandler;
+        schemaSet.Add(XmlSchema.Read(schemaInput, _ValidationEventHandler));
+        schemaSet.Compile();
+        return schemaSet;
+    }
+
     static void OnValidationError(object sender, ValidationEventArgs args)
     {
         throw new SyntaxLoadException(args.Message);

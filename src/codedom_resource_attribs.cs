@@ -6,6 +6,11 @@ public class BoolPropertyGenerator : CodeGeneratorBase
 {
     private string  m_strPropertyName;
     private string m_strPropertyBody;
+    public BoolPropertyGenerator(string propertyName, string propertyBody)
+    {
+        m_strPropertyName = propertyName;
+        m_strPropertyBody = propertyBody;
+    }
     public override void Generate(CodeNamespace cns, CodeTypeDeclaration ctd, Type type)
     {
         CodeMemberProperty propBool = new CodeMemberProperty();
@@ -24,6 +29,10 @@ public class BoolPropertyGenerator : CodeGeneratorBase
 public class SnippetMemberGenerator : CodeGeneratorBase
 {
     private string m_strSnippet;
+    public SnippetMemberGenerator(string snippet)
+    {
+        m_strSnippet = snippet;
+    }
     public override void Generate(CodeNamespace cns, CodeTypeDeclaration ctd, Type type)
     {
         // The snippet is added verbatim as a type member, and AllowMultiple lets one class carry

@@ -1,0 +1,6 @@
+/// <summary>
+/// Base of the option sets.
+/// </summary>
+public class OptionsBase
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A block of text placed in one area of a page layout.
+/// </summary>
+public class TextBlock
+{
+}
