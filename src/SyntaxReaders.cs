@@ -56,7 +56,7 @@ internal static class SyntaxReaders
     internal static XElement Load(XmlReader input, XmlSchemaSet schemaSet)
     {
         using (XmlReader reader = XmlSyntaxLoader.CreateXmlReader(input, true, schemaSet))
-            return XElement.Load(reader);
+            return XDocument.Load(reader).Root;
     }
 
     /// <summary>
