@@ -33,14 +33,10 @@ public static class VbToCsConverter
     public static ConversionResult Convert(string source, string rootNamespace)
     {
         var output = new ConvertedSource();
-        string[] lines = ConvertedSource.SplitLines(source);
-        for (int i = 0; i < lines.Length; i++)
+        return output.Read(source, line =>
         {
-            string line = lines[i].Trim();
             Match match;
-            if (line.Length == 0)
-                output.Body.Add("");
-            else if (line.StartsWith("'"))
+            if (line.StartsWith("'"))
                 output.Body.Add("//" + line.Substring(1));
             else if ((match = Regex.Match(line, @"^Imports\s+([\w.]+)$")).Success)
                 output.Imports.Add("using " + match.Groups[1].Value + ";");
@@ -51,9 +47,9 @@ public static class VbToCsConverter
             else if (Regex.IsMatch(line, @"^End\s+(Namespace|Class)$"))
                 output.Body.Add("}");
             else
-                return ConvertedSource.Failure(i + 1);
-        }
-        return output.Result(rootNamespace, new[] { "namespace " + rootNamespace, "{" }, "}");
+                return false;
+            return true;
+        }) ?? output.Result(rootNamespace, new[] { "namespace " + rootNamespace, "{" }, "}");
     }
 }
 
@@ -63,14 +59,10 @@ public static class CsToVbConverter
     {
         var output = new ConvertedSource();
         var blocks = new Stack<string>();
-        string[] lines = ConvertedSource.SplitLines(source);
-        for (int i = 0; i < lines.Length; i++)
+        return output.Read(source, line =>
         {
-            string line = lines[i].Trim();
             Match match;
-            if (line.Length == 0)
-                output.Body.Add("");
-            else if (line.StartsWith("//"))
+            if (line.StartsWith("//"))
                 output.Body.Add("'" + line.Substring(2));
             else if ((match = Regex.Match(line, @"^using\s+([\w.]+)\s*;$")).Success)
                 output.Imports.Add("Imports " + match.Groups[1].Value);
@@ -83,9 +75,9 @@ public static class CsToVbConverter
             else if (line == "}" && blocks.Count > 0 && blocks.Peek() != null)
                 output.Body.Add("End " + blocks.Pop());
             else
-                return ConvertedSource.Failure(i + 1);
-        }
-        return output.Result(rootNamespace, new[] { "Namespace " + rootNamespace }, "End Namespace");
+                return false;
+            return true;
+        }) ?? output.Result(rootNamespace, new[] { "Namespace " + rootNamespace }, "End Namespace");
     }
 
     // Opens a Namespace or Class block; without its "{" on the same line, a null on the stack
@@ -107,14 +99,22 @@ internal sealed class ConvertedSource
     public readonly List<string> Imports = new List<string>();
     public readonly List<string> Body = new List<string>();
 
-    public static string[] SplitLines(string source)
+    /// <summary>
+    /// Hands each trimmed line that is not blank to convertLine, keeping blank lines; gives the
+    /// failure for the first line that convertLine can't take, or null when all were taken.
+    /// </summary>
+    public ConversionResult Read(string source, Func<string, bool> convertLine)
     {
-        return source.Replace("\r\n", "\n").TrimEnd('\n').Split('\n');
-    }
-
-    public static ConversionResult Failure(int lineNumber)
-    {
-        return new ConversionResult { HasError = true, ErrorText = "Line " + lineNumber + " cannot be converted." };
+        string[] lines = source.Replace("\r\n", "\n").TrimEnd('\n').Split('\n');
+        for (int i = 0; i < lines.Length; i++)
+        {
+            string line = lines[i].Trim();
+            if (line.Length == 0)
+                Body.Add("");
+            else if (!convertLine(line))
+                return new ConversionResult { HasError = true, ErrorText = "Line " + (i + 1) + " cannot be converted." };
+        }
+        return null;
     }
 
     public ConversionResult Result(string rootNamespace, string[] openNamespace, string closeNamespace)

@@ -92,7 +92,7 @@ public class GeneratorTests
         declaration = Generate(typeof(Shadowing), out ns);
         Assert.Empty(declaration.BaseTypes);
         CodeTypeDeclaration subclass = ns.Types.Cast<CodeTypeDeclaration>().Single();
-        Assert.Equal(1, subclass.Members.OfType<CodeConstructor>().Single().BaseConstructorArgs.Count);
+        Assert.Single(subclass.Members.OfType<CodeConstructor>().Single().BaseConstructorArgs);
 
         var accessor = declaration.Members.OfType<CodeMemberProperty>().Single(p => p.Name == Resources.AddExtensions);
         Assert.True((accessor.Attributes & MemberAttributes.New) != 0);
