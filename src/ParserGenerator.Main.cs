@@ -24,14 +24,8 @@ static partial class ParserGenerator{
 			w.WriteLine(Resources.TokenSectionClassLine2);
 			w.WriteLine(Resources.TokenSectionClassLine3);
 			w.WriteLine(Resources.TokenSectionClassLine4);
-			foreach(string terminal in terminals.Where(filterWords)){
-				w.WriteLine(Resources.TokenSectionEntry, terminal);
-			}
-			foreach(string schar in specialChars.Keys.Where(filterChars)){
-				w.WriteLine(Resources.TokenSectionEntry, schar);
-			}
-			foreach(string key in keywords.Where(filterWords)){
-				w.WriteLine(Resources.TokenSectionEntry, key);
+			foreach(string entry in terminals.Where(filterWords).Concat(specialChars.Keys.Where(filterChars)).Concat(keywords.Where(filterWords))){
+				w.WriteLine(Resources.TokenSectionEntry, entry);
 			}
 			w.WriteLine(Resources.TokenSectionFooterLine1);
 			w.WriteLine(Resources.TokenSectionFooterLine2);
