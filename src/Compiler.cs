@@ -105,6 +105,7 @@ public static class CodeDomExtensions
 		// Only the Static bit is copied from the field, so a static field gets a static property.
 		// Access bits stay Public | Final from AddProperty.
 		prop.Attributes |= field.Attributes & MemberAttributes.Static;
+		prop.HasSet = false;
 		return prop;
 	}
 	/// <summary>Creates a method (void m()), and adds it to a type.</summary>

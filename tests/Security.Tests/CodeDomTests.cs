@@ -87,8 +87,8 @@ public class CodeDomTests
         CodeTypeDeclaration type = ns.AddType("Holder");
         CodeMemberField field = type.AddField(typeof(int), "count");
         field.Attributes = MemberAttributes.Private | MemberAttributes.Static;
-        PropertyBuilder property = type.AddPropertyForField(field, "Count");
-        property.HasSet = false;
+        type.AddPropertyForField(field, "Count");
+        type.AddPropertyForField(type.AddField(typeof(int), "width"), "Width");
         MethodBuilder method = type.AddMethod(typeof(Shade), "Pick");
         method.AddParameter(typeof(string), "text");
         method.Body.AddVariable(typeof(StringBuilderStub), "sb");
@@ -106,6 +106,8 @@ public class CodeDomTests
         Assert.Contains("class Holder", code);
         Assert.Contains("private static int count;", code);
         Assert.Matches(@"public static int Count\s*\{\s*get\s*\{\s*return count;\s*\}\s*\}", code);
+        Assert.Matches(@"public int Width\s*\{\s*get\s*\{\s*return width;\s*\}\s*\}", code);
+        Assert.DoesNotMatch(@"\bset\b", code);
         Assert.Contains("[global::System.ObsoleteAttribute(\"old\")]", code);
         Assert.Contains("public global::CodeDomTests.Shade Pick(string text)", code);
         Assert.Contains("global::CodeDomTests.StringBuilderStub sb;", code);
