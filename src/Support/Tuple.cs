@@ -19,10 +19,10 @@ namespace Support
 
 		/// <summary>
 		/// XOR makes the hash ignore order and cancel equal items, so (a, a, b) hashes like (b, x,
-		/// x); a null item throws here.
+		/// x); a null item hashes as the default comparers hash it, like Equals.
 		/// </summary>
 		public override int GetHashCode(){
-			return Item1.GetHashCode() ^ Item2.GetHashCode() ^ Item3.GetHashCode();
+			return EqualityComparer<T1>.Default.GetHashCode(Item1) ^ EqualityComparer<T2>.Default.GetHashCode(Item2) ^ EqualityComparer<T3>.Default.GetHashCode(Item3);
 		}
 
 		/// <summary>

@@ -15,6 +15,9 @@ public class StandaloneTests
         Assert.True(a.Equals(b));
         Assert.Equal(a.GetHashCode(), b.GetHashCode());
         Assert.False(a.Equals(new Support.Tuple<int, string, bool>(1, "y", true)));
+
+        var keys = new HashSet<Support.Tuple<int, string, bool>> { new Support.Tuple<int, string, bool>(1, null, true) };
+        Assert.Contains(new Support.Tuple<int, string, bool>(1, null, true), keys);
     }
 
     [Fact]
