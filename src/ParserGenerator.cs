@@ -27,6 +27,7 @@ static partial class ParserGenerator{
 		}
 		catch(Exception e){
 			Debug.Print(e.ToString());
+			throw;
 		}
 	}
 	
@@ -52,7 +53,7 @@ static partial class ParserGenerator{
 			w.WriteLine(Resources.ServiceHeaderLine7);
 			// Generate reads the whole grammar first and only then writes output, so a grammar
 			// that fails to parse produces no files; any exception is printed to debug output and
-			// swallowed, so the caller never sees a failure.
+			// passed on to the caller.
 			w.WriteLine();
 			
 			w.WriteLine(Resources.ServiceNamespace);

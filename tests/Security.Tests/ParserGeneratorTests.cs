@@ -60,12 +60,12 @@ public class ParserGeneratorTests : IDisposable
     }
 
     [Fact]
-    public void WithoutAGrammarNothingIsWritten()
+    public void WithoutAGrammarGenerateFailsAndWritesNothing()
     {
         Directory.CreateDirectory(Resources.LexerDirectory);
         Directory.CreateDirectory(Resources.ParserDirectory);
 
-        ParserGenerator.Generate();
+        Assert.Throws<FileNotFoundException>(() => ParserGenerator.Generate());
 
         Assert.Empty(Directory.GetFiles(folder, "*", SearchOption.AllDirectories));
     }
