@@ -369,14 +369,14 @@ public class CSharpCodeGenerator : CodeGenerator
     {
         if (e.Value == null)
         {
-            Output.WriteLine(Resources.NullPrimitiveText);
+            Output.Write(Resources.NullPrimitiveText);
             return;
         }
         Output.Write(Resources.PrimitiveStart);
         // The base class formats the literal itself, then its runtime type name is appended, so 5
         // ends with Int32 between the prefix and suffix.
         base.GeneratePrimitiveExpression(e);
-        Output.WriteLine(Resources.PrimitiveTypePrefix + e.Value.GetType().Name + Resources.PrimitiveTypeSuffix);
+        Output.Write(Resources.PrimitiveTypePrefix + e.Value.GetType().Name + Resources.PrimitiveTypeSuffix);
     }
 
     /// <summary>

@@ -301,11 +301,12 @@ public static class CodeDomFactory
 	/// <returns>A new CodeExpression object that references the parameter.</returns>
 	public static CodeExpression Literal(object literalValue)
 	{
-		// An enum value cannot be a CodePrimitiveExpression, so it is emitted as Type.Member. Its
-		// ToString() name becomes the field name, so a flags combination gives a comma-separated
-		// name.
-		if (literalValue is Enum)
+		// An enum value cannot be a CodePrimitiveExpression, so a named value is emitted as
+		// Type.Member; a flags combination or an unnamed number is its number cast to the type.
+		if (literalValue is Enum && Enum.IsDefined(literalValue.GetType(), literalValue))
 			return CodeDomExtensions.FieldRef(TypeRefExpression(literalValue.GetType()), literalValue.ToString());
+		if (literalValue is Enum)
+			return new CodePrimitiveExpression(Convert.ChangeType(literalValue, Enum.GetUnderlyingType(literalValue.GetType()))).CastTo(literalValue.GetType());
 		// Any value that is not an enum goes through unchanged, including null, which gives the
 		// null literal.
 		return new CodePrimitiveExpression(literalValue);

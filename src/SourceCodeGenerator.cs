@@ -382,7 +382,7 @@ public class SourceCodeGenerator : CodeGenerator
     {
         if (e.Value == null)
         {
-            Output.WriteLine(Resources.hvd);
+            Output.Write(Resources.hvd);
         }
         else
         {
@@ -390,9 +390,9 @@ public class SourceCodeGenerator : CodeGenerator
             // The base class writes the literal itself, using QuoteSnippetString below for
             // strings, so only the surrounding label and the type name are added here.
             base.GeneratePrimitiveExpression(e);
-            // Both branches end with WriteLine, so a primitive always ends its output line even
-            // when it sits inside an enclosing expression label.
-            Output.WriteLine(Resources.hvf + e.Value.GetType().Name + Resources.hvg);
+            // Like every expression, both branches end with Write, so the enclosing statement
+            // keeps the primitive on its line.
+            Output.Write(Resources.hvf + e.Value.GetType().Name + Resources.hvg);
         }
     }
 

@@ -58,7 +58,7 @@ public class CodeDomTests
     {
         var writer = new StringWriter();
         ((ICodeGenerator)new CSharpCodeGenerator()).GenerateCodeFromExpression(new CodePrimitiveExpression(null), writer, new CodeGeneratorOptions());
-        Assert.Equal(Resources.NullPrimitiveText + Environment.NewLine, writer.ToString());
+        Assert.Equal(Resources.NullPrimitiveText, writer.ToString());
     }
 
     [Fact]
@@ -116,6 +116,10 @@ public class CodeDomTests
         Assert.Contains("/// " + Resources.SummaryStart + Environment.NewLine, code);
         Assert.Contains("/// Picks a shade.", code);
         Assert.Contains("/// " + Resources.SummaryEnd, code);
+
+        var cast = new StringWriter();
+        new CSharpCodeProvider().GenerateCodeFromExpression(CodeDomFactory.Literal((Shade)3), cast, new CodeGeneratorOptions());
+        Assert.Equal("((global::CodeDomTests.Shade)(3))", cast.ToString());
     }
 
     class StringBuilderStub { }
