@@ -1,6 +1,6 @@
 internal sealed partial class ErrorReporter2
 {
     // The set table, indexed [set, token kind], and the lexer that StartOf reads.
-    private bool[,] ឍᝆ;
-    private Lexer ឋᝆ;
+    private bool[,] sets;
+    private Lexer lexer;
 }

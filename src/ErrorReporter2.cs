@@ -9,7 +9,7 @@ internal sealed partial class ErrorReporter2 : ReporterBase
 {
 // The table is indexed as [set, token kind], so each row is one set and each column is one token
 // kind. Adding a token kind means widening every row, not adding a row.
-return ឍᝆ[set, ឋᝆ.afhu.kind];
+return sets[set, lexer.lookAhead.kind];
 }
     /// <summary>
     /// Maps a parser error number to a message string and hands it to Errors.Error with the same
@@ -19,675 +19,672 @@ return ឍᝆ[set, ឋᝆ.afhu.kind];
     /// </summary>
     protected override void error(int line, int col, int errorNumber)
 {
-string kozz;
-// The switch works on a copy of errorNumber, but the default branch appends the parameter itself.
-// Both hold the same value, so the text is the same either way.
-int etzo = errorNumber;
+string message;
 // Case labels must stay in step with the numbers the parser emits. If the parser gains a code
 // above 219 without a new case here, that code still reports, but with the generic text instead of
 // its own message.
-switch(etzo) {
+switch(errorNumber) {
 case 0 : 
 // Messages come from Resources, so the text follows the resource culture in effect when the error
 // is raised, not when the parser was built.
-kozz = Resources.ErrorMessage0; 
+message = Resources.ErrorMessage0; 
 break;
 case 1 : 
-kozz = Resources.ErrorMessage1; 
+message = Resources.ErrorMessage1; 
 break;
 case 2 : 
-kozz = Resources.ErrorMessage2; 
+message = Resources.ErrorMessage2; 
 break;
 case 3 : 
-kozz = Resources.ErrorMessage3; 
+message = Resources.ErrorMessage3; 
 break;
 case 4 : 
-kozz = Resources.ErrorMessage4; 
+message = Resources.ErrorMessage4; 
 break;
 case 5 : 
-kozz = Resources.ErrorMessage5; 
+message = Resources.ErrorMessage5; 
 break;
 case 6 : 
-kozz = Resources.ErrorMessage6; 
+message = Resources.ErrorMessage6; 
 break;
 case 7 : 
-kozz = Resources.ErrorMessage7; 
+message = Resources.ErrorMessage7; 
 break;
 case 8 : 
-kozz = Resources.ErrorMessage8; 
+message = Resources.ErrorMessage8; 
 break;
 case 9 : 
-kozz = Resources.ErrorMessage9; 
+message = Resources.ErrorMessage9; 
 break;
 case 10 : 
-kozz = Resources.ErrorMessage10; 
+message = Resources.ErrorMessage10; 
 break;
 case 11 : 
-kozz = Resources.ErrorMessage11; 
+message = Resources.ErrorMessage11; 
 break;
 case 12 : 
-kozz = Resources.ErrorMessage12; 
+message = Resources.ErrorMessage12; 
 break;
 case 13 : 
-kozz = Resources.ErrorMessage13; 
+message = Resources.ErrorMessage13; 
 break;
 case 14 : 
-kozz = Resources.ErrorMessage14; 
+message = Resources.ErrorMessage14; 
 break;
 case 15 : 
-kozz = Resources.ErrorMessage15; 
+message = Resources.ErrorMessage15; 
 break;
 case 16 : 
-kozz = Resources.ErrorMessage16; 
+message = Resources.ErrorMessage16; 
 break;
 case 17 : 
-kozz = Resources.ErrorMessage17; 
+message = Resources.ErrorMessage17; 
 break;
 case 18 : 
-kozz = Resources.ErrorMessage18; 
+message = Resources.ErrorMessage18; 
 break;
 case 19 : 
-kozz = Resources.ErrorMessage19; 
+message = Resources.ErrorMessage19; 
 break;
 case 20 : 
-kozz = Resources.ErrorMessage20; 
+message = Resources.ErrorMessage20; 
 break;
 case 21 : 
-kozz = Resources.ErrorMessage21; 
+message = Resources.ErrorMessage21; 
 break;
 case 22 : 
-kozz = Resources.ErrorMessage22; 
+message = Resources.ErrorMessage22; 
 break;
 case 23 : 
-kozz = Resources.ErrorMessage23; 
+message = Resources.ErrorMessage23; 
 break;
 case 24 : 
-kozz = Resources.ErrorMessage24; 
+message = Resources.ErrorMessage24; 
 break;
 case 25 : 
-kozz = Resources.ErrorMessage25; 
+message = Resources.ErrorMessage25; 
 break;
 case 26 : 
-kozz = Resources.ErrorMessage26; 
+message = Resources.ErrorMessage26; 
 break;
 case 27 : 
-kozz = Resources.ErrorMessage27; 
+message = Resources.ErrorMessage27; 
 break;
 case 28 : 
-kozz = Resources.ErrorMessage28; 
+message = Resources.ErrorMessage28; 
 break;
 case 29 : 
-kozz = Resources.ErrorMessage29; 
+message = Resources.ErrorMessage29; 
 break;
 case 30 : 
-kozz = Resources.ErrorMessage30; 
+message = Resources.ErrorMessage30; 
 break;
 case 31 : 
-kozz = Resources.ErrorMessage31; 
+message = Resources.ErrorMessage31; 
 break;
 case 32 : 
-kozz = Resources.ErrorMessage32; 
+message = Resources.ErrorMessage32; 
 break;
 case 33 : 
-kozz = Resources.ErrorMessage33; 
+message = Resources.ErrorMessage33; 
 break;
 case 34 : 
-kozz = Resources.ErrorMessage34; 
+message = Resources.ErrorMessage34; 
 break;
 case 35 : 
-kozz = Resources.ErrorMessage35; 
+message = Resources.ErrorMessage35; 
 break;
 case 36 : 
-kozz = Resources.ErrorMessage36; 
+message = Resources.ErrorMessage36; 
 break;
 case 37 : 
-kozz = Resources.ErrorMessage37; 
+message = Resources.ErrorMessage37; 
 break;
 case 38 : 
-kozz = Resources.ErrorMessage38; 
+message = Resources.ErrorMessage38; 
 break;
 case 39 : 
-kozz = Resources.ErrorMessage39; 
+message = Resources.ErrorMessage39; 
 break;
 case 40 : 
-kozz = Resources.ErrorMessage40; 
+message = Resources.ErrorMessage40; 
 break;
 case 41 : 
-kozz = Resources.ErrorMessage41; 
+message = Resources.ErrorMessage41; 
 break;
 case 42 : 
-kozz = Resources.ErrorMessage42; 
+message = Resources.ErrorMessage42; 
 break;
 case 43 : 
-kozz = Resources.ErrorMessage43; 
+message = Resources.ErrorMessage43; 
 break;
 case 44 : 
-kozz = Resources.ErrorMessage44; 
+message = Resources.ErrorMessage44; 
 break;
 case 45 : 
-kozz = Resources.ErrorMessage45; 
+message = Resources.ErrorMessage45; 
 break;
 case 46 : 
-kozz = Resources.ErrorMessage46; 
+message = Resources.ErrorMessage46; 
 break;
 case 47 : 
-kozz = Resources.ErrorMessage47; 
+message = Resources.ErrorMessage47; 
 break;
 case 48 : 
-kozz = Resources.ErrorMessage48; 
+message = Resources.ErrorMessage48; 
 break;
 case 49 : 
-kozz = Resources.ErrorMessage49; 
+message = Resources.ErrorMessage49; 
 break;
 case 50 : 
-kozz = Resources.ErrorMessage50; 
+message = Resources.ErrorMessage50; 
 break;
 case 51 : 
-kozz = Resources.ErrorMessage51; 
+message = Resources.ErrorMessage51; 
 break;
 case 52 : 
-kozz = Resources.ErrorMessage52; 
+message = Resources.ErrorMessage52; 
 break;
 case 53 : 
-kozz = Resources.ErrorMessage53; 
+message = Resources.ErrorMessage53; 
 break;
 case 54 : 
-kozz = Resources.ErrorMessage54; 
+message = Resources.ErrorMessage54; 
 break;
 case 55 : 
-kozz = Resources.ErrorMessage55; 
+message = Resources.ErrorMessage55; 
 break;
 case 56 : 
-kozz = Resources.ErrorMessage56; 
+message = Resources.ErrorMessage56; 
 break;
 case 57 : 
-kozz = Resources.ErrorMessage57; 
+message = Resources.ErrorMessage57; 
 break;
 case 58 : 
-kozz = Resources.ErrorMessage58; 
+message = Resources.ErrorMessage58; 
 break;
 case 59 : 
-kozz = Resources.ErrorMessage59; 
+message = Resources.ErrorMessage59; 
 break;
 case 60 : 
-kozz = Resources.ErrorMessage60; 
+message = Resources.ErrorMessage60; 
 break;
 case 61 : 
-kozz = Resources.ErrorMessage61; 
+message = Resources.ErrorMessage61; 
 break;
 case 62 : 
-kozz = Resources.ErrorMessage62; 
+message = Resources.ErrorMessage62; 
 break;
 case 63 : 
-kozz = Resources.ErrorMessage63; 
+message = Resources.ErrorMessage63; 
 break;
 case 64 : 
-kozz = Resources.ErrorMessage64; 
+message = Resources.ErrorMessage64; 
 break;
 case 65 : 
-kozz = Resources.ErrorMessage65; 
+message = Resources.ErrorMessage65; 
 break;
 case 66 : 
-kozz = Resources.ErrorMessage66; 
+message = Resources.ErrorMessage66; 
 break;
 case 67 : 
-kozz = Resources.ErrorMessage67; 
+message = Resources.ErrorMessage67; 
 break;
 case 68 : 
-kozz = Resources.ErrorMessage68; 
+message = Resources.ErrorMessage68; 
 break;
 case 69 : 
-kozz = Resources.ErrorMessage69; 
+message = Resources.ErrorMessage69; 
 break;
 case 70 : 
-kozz = Resources.ErrorMessage70; 
+message = Resources.ErrorMessage70; 
 break;
 case 71 : 
-kozz = Resources.ErrorMessage71; 
+message = Resources.ErrorMessage71; 
 break;
 case 72 : 
-kozz = Resources.ErrorMessage72; 
+message = Resources.ErrorMessage72; 
 break;
 case 73 : 
-kozz = Resources.ErrorMessage73; 
+message = Resources.ErrorMessage73; 
 break;
 case 74 : 
-kozz = Resources.ErrorMessage74; 
+message = Resources.ErrorMessage74; 
 break;
 case 75 : 
-kozz = Resources.ErrorMessage75; 
+message = Resources.ErrorMessage75; 
 break;
 case 76 : 
-kozz = Resources.ErrorMessage76; 
+message = Resources.ErrorMessage76; 
 break;
 case 77 : 
-kozz = Resources.ErrorMessage77; 
+message = Resources.ErrorMessage77; 
 break;
 case 78 : 
-kozz = Resources.ErrorMessage78; 
+message = Resources.ErrorMessage78; 
 break;
 case 79 : 
-kozz = Resources.ErrorMessage79; 
+message = Resources.ErrorMessage79; 
 break;
 case 80 : 
-kozz = Resources.ErrorMessage80; 
+message = Resources.ErrorMessage80; 
 break;
 case 81 : 
-kozz = Resources.ErrorMessage81; 
+message = Resources.ErrorMessage81; 
 break;
 case 82 : 
-kozz = Resources.ErrorMessage82; 
+message = Resources.ErrorMessage82; 
 break;
 case 83 : 
-kozz = Resources.ErrorMessage83; 
+message = Resources.ErrorMessage83; 
 break;
 case 84 : 
-kozz = Resources.ErrorMessage84; 
+message = Resources.ErrorMessage84; 
 break;
 case 85 : 
-kozz = Resources.ErrorMessage85; 
+message = Resources.ErrorMessage85; 
 break;
 case 86 : 
-kozz = Resources.ErrorMessage86; 
+message = Resources.ErrorMessage86; 
 break;
 case 87 : 
-kozz = Resources.ErrorMessage87; 
+message = Resources.ErrorMessage87; 
 break;
 case 88 : 
-kozz = Resources.ErrorMessage88; 
+message = Resources.ErrorMessage88; 
 break;
 case 89 : 
-kozz = Resources.ErrorMessage89; 
+message = Resources.ErrorMessage89; 
 break;
 case 90 : 
-kozz = Resources.ErrorMessage90; 
+message = Resources.ErrorMessage90; 
 break;
 case 91 : 
-kozz = Resources.ErrorMessage91; 
+message = Resources.ErrorMessage91; 
 break;
 case 92 : 
-kozz = Resources.ErrorMessage92; 
+message = Resources.ErrorMessage92; 
 break;
 case 93 : 
-kozz = Resources.ErrorMessage93; 
+message = Resources.ErrorMessage93; 
 break;
 case 94 : 
-kozz = Resources.ErrorMessage94; 
+message = Resources.ErrorMessage94; 
 break;
 case 95 : 
-kozz = Resources.ErrorMessage95; 
+message = Resources.ErrorMessage95; 
 break;
 case 96 : 
-kozz = Resources.ErrorMessage96; 
+message = Resources.ErrorMessage96; 
 break;
 case 97 : 
-kozz = Resources.ErrorMessage97; 
+message = Resources.ErrorMessage97; 
 break;
 case 98 : 
-kozz = Resources.ErrorMessage98; 
+message = Resources.ErrorMessage98; 
 break;
 case 99 : 
-kozz = Resources.ErrorMessage99; 
+message = Resources.ErrorMessage99; 
 break;
 case 100 : 
-kozz = Resources.ErrorMessage100; 
+message = Resources.ErrorMessage100; 
 break;
 case 101 : 
-kozz = Resources.ErrorMessage101; 
+message = Resources.ErrorMessage101; 
 break;
 case 102 : 
-kozz = Resources.ErrorMessage102; 
+message = Resources.ErrorMessage102; 
 break;
 case 103 : 
-kozz = Resources.ErrorMessage103; 
+message = Resources.ErrorMessage103; 
 break;
 case 104 : 
-kozz = Resources.ErrorMessage104; 
+message = Resources.ErrorMessage104; 
 break;
 case 105 : 
-kozz = Resources.ErrorMessage105; 
+message = Resources.ErrorMessage105; 
 break;
 case 106 : 
-kozz = Resources.ErrorMessage106; 
+message = Resources.ErrorMessage106; 
 break;
 case 107 : 
-kozz = Resources.ErrorMessage107; 
+message = Resources.ErrorMessage107; 
 break;
 case 108 : 
-kozz = Resources.ErrorMessage108; 
+message = Resources.ErrorMessage108; 
 break;
 case 109 : 
-kozz = Resources.ErrorMessage109; 
+message = Resources.ErrorMessage109; 
 break;
 case 110 : 
-kozz = Resources.ErrorMessage110; 
+message = Resources.ErrorMessage110; 
 break;
 case 111 : 
-kozz = Resources.ErrorMessage111; 
+message = Resources.ErrorMessage111; 
 break;
 case 112 : 
-kozz = Resources.ErrorMessage112; 
+message = Resources.ErrorMessage112; 
 break;
 case 113 : 
-kozz = Resources.ErrorMessage113; 
+message = Resources.ErrorMessage113; 
 break;
 case 114 : 
-kozz = Resources.ErrorMessage114; 
+message = Resources.ErrorMessage114; 
 break;
 case 115 : 
-kozz = Resources.ErrorMessage115; 
+message = Resources.ErrorMessage115; 
 break;
 case 116 : 
-kozz = Resources.ErrorMessage116; 
+message = Resources.ErrorMessage116; 
 break;
 case 117 : 
-kozz = Resources.ErrorMessage117; 
+message = Resources.ErrorMessage117; 
 break;
 case 118 : 
-kozz = Resources.ErrorMessage118; 
+message = Resources.ErrorMessage118; 
 break;
 case 119 : 
-kozz = Resources.ErrorMessage119; 
+message = Resources.ErrorMessage119; 
 break;
 case 120 : 
-kozz = Resources.ErrorMessage120; 
+message = Resources.ErrorMessage120; 
 break;
 case 121 : 
-kozz = Resources.ErrorMessage121; 
+message = Resources.ErrorMessage121; 
 break;
 case 122 : 
-kozz = Resources.ErrorMessage122; 
+message = Resources.ErrorMessage122; 
 break;
 case 123 : 
-kozz = Resources.ErrorMessage123; 
+message = Resources.ErrorMessage123; 
 break;
 case 124 : 
-kozz = Resources.ErrorMessage124; 
+message = Resources.ErrorMessage124; 
 break;
 case 125 : 
-kozz = Resources.ErrorMessage125; 
+message = Resources.ErrorMessage125; 
 break;
 case 126 : 
-kozz = Resources.ErrorMessage126; 
+message = Resources.ErrorMessage126; 
 break;
 case 127 : 
-kozz = Resources.ErrorMessage127; 
+message = Resources.ErrorMessage127; 
 break;
 case 128 : 
-kozz = Resources.ErrorMessage128; 
+message = Resources.ErrorMessage128; 
 break;
 case 129 : 
-kozz = Resources.ErrorMessage129; 
+message = Resources.ErrorMessage129; 
 break;
 case 130 : 
-kozz = Resources.ErrorMessage130; 
+message = Resources.ErrorMessage130; 
 break;
 case 131 : 
-kozz = Resources.ErrorMessage131; 
+message = Resources.ErrorMessage131; 
 break;
 case 132 : 
-kozz = Resources.ErrorMessage132; 
+message = Resources.ErrorMessage132; 
 break;
 case 133 : 
-kozz = Resources.ErrorMessage133; 
+message = Resources.ErrorMessage133; 
 break;
 case 134 : 
-kozz = Resources.ErrorMessage134; 
+message = Resources.ErrorMessage134; 
 break;
 case 135 : 
-kozz = Resources.ErrorMessage135; 
+message = Resources.ErrorMessage135; 
 break;
 case 136 : 
-kozz = Resources.ErrorMessage136; 
+message = Resources.ErrorMessage136; 
 break;
 case 137 : 
-kozz = Resources.ErrorMessage137; 
+message = Resources.ErrorMessage137; 
 break;
 case 138 : 
-kozz = Resources.ErrorMessage138; 
+message = Resources.ErrorMessage138; 
 break;
 case 139 : 
-kozz = Resources.ErrorMessage139; 
+message = Resources.ErrorMessage139; 
 break;
 case 140 : 
-kozz = Resources.ErrorMessage140; 
+message = Resources.ErrorMessage140; 
 break;
 case 141 : 
-kozz = Resources.ErrorMessage141; 
+message = Resources.ErrorMessage141; 
 break;
 case 142 : 
-kozz = Resources.ErrorMessage142; 
+message = Resources.ErrorMessage142; 
 break;
 case 143 : 
-kozz = Resources.ErrorMessage143; 
+message = Resources.ErrorMessage143; 
 break;
 case 144 : 
-kozz = Resources.ErrorMessage144; 
+message = Resources.ErrorMessage144; 
 break;
 case 145 : 
-kozz = Resources.ErrorMessage145; 
+message = Resources.ErrorMessage145; 
 break;
 case 146 : 
-kozz = Resources.ErrorMessage146; 
+message = Resources.ErrorMessage146; 
 break;
 case 147 : 
-kozz = Resources.ErrorMessage147; 
+message = Resources.ErrorMessage147; 
 break;
 case 148 : 
-kozz = Resources.ErrorMessage148; 
+message = Resources.ErrorMessage148; 
 break;
 case 149 : 
-kozz = Resources.ErrorMessage149; 
+message = Resources.ErrorMessage149; 
 break;
 case 150 : 
-kozz = Resources.ErrorMessage150; 
+message = Resources.ErrorMessage150; 
 break;
 case 151 : 
-kozz = Resources.ErrorMessage151; 
+message = Resources.ErrorMessage151; 
 break;
 case 152 : 
-kozz = Resources.ErrorMessage152; 
+message = Resources.ErrorMessage152; 
 break;
 case 153 : 
-kozz = Resources.ErrorMessage153; 
+message = Resources.ErrorMessage153; 
 break;
 case 154 : 
-kozz = Resources.ErrorMessage154; 
+message = Resources.ErrorMessage154; 
 break;
 case 155 : 
-kozz = Resources.ErrorMessage155; 
+message = Resources.ErrorMessage155; 
 break;
 case 156 : 
-kozz = Resources.ErrorMessage156; 
+message = Resources.ErrorMessage156; 
 break;
 case 157 : 
-kozz = Resources.ErrorMessage157; 
+message = Resources.ErrorMessage157; 
 break;
 case 158 : 
-kozz = Resources.ErrorMessage158; 
+message = Resources.ErrorMessage158; 
 break;
 case 159 : 
-kozz = Resources.ErrorMessage159; 
+message = Resources.ErrorMessage159; 
 break;
 case 160 : 
-kozz = Resources.ErrorMessage160; 
+message = Resources.ErrorMessage160; 
 break;
 case 161 : 
-kozz = Resources.ErrorMessage161; 
+message = Resources.ErrorMessage161; 
 break;
 case 162 : 
-kozz = Resources.ErrorMessage162; 
+message = Resources.ErrorMessage162; 
 break;
 case 163 : 
-kozz = Resources.ErrorMessage163; 
+message = Resources.ErrorMessage163; 
 break;
 case 164 : 
-kozz = Resources.ErrorMessage164; 
+message = Resources.ErrorMessage164; 
 break;
 case 165 : 
-kozz = Resources.ErrorMessage165; 
+message = Resources.ErrorMessage165; 
 break;
 case 166 : 
-kozz = Resources.ErrorMessage166; 
+message = Resources.ErrorMessage166; 
 break;
 case 167 : 
-kozz = Resources.ErrorMessage167; 
+message = Resources.ErrorMessage167; 
 break;
 case 168 : 
-kozz = Resources.ErrorMessage168; 
+message = Resources.ErrorMessage168; 
 break;
 case 169 : 
-kozz = Resources.ErrorMessage169; 
+message = Resources.ErrorMessage169; 
 break;
 case 170 : 
-kozz = Resources.ErrorMessage170; 
+message = Resources.ErrorMessage170; 
 break;
 case 171 : 
-kozz = Resources.ErrorMessage171; 
+message = Resources.ErrorMessage171; 
 break;
 case 172 : 
-kozz = Resources.ErrorMessage172; 
+message = Resources.ErrorMessage172; 
 break;
 case 173 : 
-kozz = Resources.ErrorMessage173; 
+message = Resources.ErrorMessage173; 
 break;
 case 174 : 
-kozz = Resources.ErrorMessage174; 
+message = Resources.ErrorMessage174; 
 break;
 case 175 : 
-kozz = Resources.ErrorMessage175; 
+message = Resources.ErrorMessage175; 
 break;
 case 176 : 
-kozz = Resources.ErrorMessage176; 
+message = Resources.ErrorMessage176; 
 break;
 case 177 : 
-kozz = Resources.ErrorMessage177; 
+message = Resources.ErrorMessage177; 
 break;
 case 178 : 
-kozz = Resources.ErrorMessage178; 
+message = Resources.ErrorMessage178; 
 break;
 case 179 : 
-kozz = Resources.ErrorMessage179; 
+message = Resources.ErrorMessage179; 
 break;
 case 180 : 
-kozz = Resources.ErrorMessage180; 
+message = Resources.ErrorMessage180; 
 break;
 case 181 : 
-kozz = Resources.ErrorMessage181; 
+message = Resources.ErrorMessage181; 
 break;
 case 182 : 
-kozz = Resources.ErrorMessage182; 
+message = Resources.ErrorMessage182; 
 break;
 case 183 : 
-kozz = Resources.ErrorMessage183; 
+message = Resources.ErrorMessage183; 
 break;
 case 184 : 
-kozz = Resources.ErrorMessage184; 
+message = Resources.ErrorMessage184; 
 break;
 case 185 : 
-kozz = Resources.ErrorMessage185; 
+message = Resources.ErrorMessage185; 
 break;
 case 186 : 
-kozz = Resources.ErrorMessage186; 
+message = Resources.ErrorMessage186; 
 break;
 case 187 : 
-kozz = Resources.ErrorMessage187; 
+message = Resources.ErrorMessage187; 
 break;
 case 188 : 
-kozz = Resources.ErrorMessage188; 
+message = Resources.ErrorMessage188; 
 break;
 case 189 : 
-kozz = Resources.ErrorMessage189; 
+message = Resources.ErrorMessage189; 
 break;
 case 190 : 
-kozz = Resources.ErrorMessage190; 
+message = Resources.ErrorMessage190; 
 break;
 case 191 : 
-kozz = Resources.ErrorMessage191; 
+message = Resources.ErrorMessage191; 
 break;
 case 192 : 
-kozz = Resources.ErrorMessage192; 
+message = Resources.ErrorMessage192; 
 break;
 case 193 : 
-kozz = Resources.ErrorMessage193; 
+message = Resources.ErrorMessage193; 
 break;
 case 194 : 
-kozz = Resources.ErrorMessage194; 
+message = Resources.ErrorMessage194; 
 break;
 case 195 : 
-kozz = Resources.ErrorMessage195; 
+message = Resources.ErrorMessage195; 
 break;
 case 196 : 
-kozz = Resources.ErrorMessage196; 
+message = Resources.ErrorMessage196; 
 break;
 case 197 : 
-kozz = Resources.ErrorMessage197; 
+message = Resources.ErrorMessage197; 
 break;
 case 198 : 
-kozz = Resources.ErrorMessage198; 
+message = Resources.ErrorMessage198; 
 break;
 case 199 : 
-kozz = Resources.ErrorMessage199; 
+message = Resources.ErrorMessage199; 
 break;
 case 200 : 
-kozz = Resources.ErrorMessage200; 
+message = Resources.ErrorMessage200; 
 break;
 case 201 : 
-kozz = Resources.ErrorMessage201; 
+message = Resources.ErrorMessage201; 
 break;
 case 202 : 
-kozz = Resources.ErrorMessage202; 
+message = Resources.ErrorMessage202; 
 break;
 case 203 : 
-kozz = Resources.ErrorMessage203; 
+message = Resources.ErrorMessage203; 
 break;
 case 204 : 
-kozz = Resources.ErrorMessage204; 
+message = Resources.ErrorMessage204; 
 break;
 case 205 : 
-kozz = Resources.ErrorMessage205; 
+message = Resources.ErrorMessage205; 
 break;
 case 206 : 
-kozz = Resources.ErrorMessage206; 
+message = Resources.ErrorMessage206; 
 break;
 case 207 : 
-kozz = Resources.ErrorMessage207; 
+message = Resources.ErrorMessage207; 
 break;
 case 208 : 
-kozz = Resources.ErrorMessage208; 
+message = Resources.ErrorMessage208; 
 break;
 case 209 : 
-kozz = Resources.ErrorMessage209; 
+message = Resources.ErrorMessage209; 
 break;
 case 210 : 
-kozz = Resources.ErrorMessage210; 
+message = Resources.ErrorMessage210; 
 break;
 case 211 : 
-kozz = Resources.ErrorMessage211; 
+message = Resources.ErrorMessage211; 
 break;
 case 212 : 
-kozz = Resources.ErrorMessage212; 
+message = Resources.ErrorMessage212; 
 break;
 case 213 : 
-kozz = Resources.ErrorMessage213; 
+message = Resources.ErrorMessage213; 
 break;
 case 214 : 
-kozz = Resources.ErrorMessage214; 
+message = Resources.ErrorMessage214; 
 break;
 case 215 : 
-kozz = Resources.ErrorMessage215; 
+message = Resources.ErrorMessage215; 
 break;
 case 216 : 
-kozz = Resources.ErrorMessage216; 
+message = Resources.ErrorMessage216; 
 break;
 case 217 : 
-kozz = Resources.ErrorMessage217; 
+message = Resources.ErrorMessage217; 
 break;
 case 218 : 
-kozz = Resources.ErrorMessage218; 
+message = Resources.ErrorMessage218; 
 break;
 case 219 : 
-kozz = Resources.ErrorMessage219; 
+message = Resources.ErrorMessage219; 
 break;
 
 // Fallback for codes with no case. The number is appended to the resource text through string
@@ -695,14 +692,14 @@ break;
 // inserted, so any spacing must live in the resource string. A null resource string concatenates
 // as empty, leaving only the digits.
 default: 
-kozz = Resources.errorNoPjFile + errorNumber; 
+message = Resources.errorNoPjFile + errorNumber; 
 break;
 
 }
-// This is the only outbound call. Every branch assigns kozz before reaching it, which the compiler
-// requires for the definite assignment of the local. Removing the default branch would stop the
+// This is the only outbound call. Every branch assigns message before reaching it, which the
+// compiler requires for the definite assignment of the local. Removing the default branch would stop the
 // build rather than pass an unset message.
-Errors.Error(line, col, kozz);
+Errors.Error(line, col, message);
 }
 
 }

@@ -43,5 +43,5 @@ public class Token
 /// </summary>
 internal sealed class Lexer
 {
-    public Token afhu;
+    public Token lookAhead;
 }

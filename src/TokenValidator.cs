@@ -27,9 +27,9 @@ public partial class TokenValidator
 
     /// <summary>
     /// Maps a parser state to the set of token kinds that may come next. States that share the same
-    /// set are grouped under one case. Sets taken from the ᥥᝅ table are shared objects handed out
-    /// on every call, while the CreateSet branches build a new object each time; a caller must not
-    /// change a returned set unless it knows which kind it got.
+    /// set are grouped under one case. Sets taken from the expectedSets table are shared objects
+    /// handed out on every call, while the CreateSet branches build a new object each time; a caller
+    /// must not change a returned set unless it knows which kind it got.
     /// </summary>
     private static BitArray GetExpectedSet(int state)
     {
@@ -41,20 +41,20 @@ public partial class TokenValidator
         {
 	        case 0:
 	        case 1:
-		        // States 0 and 1 share the first table entry. Every ᥥᝅ index used below has to
-		        // exist in that table, or the lookup throws IndexOutOfRangeException at run time
+		        // States 0 and 1 share the first table entry. Every expectedSets index used below has
+		        // to exist in that table, or the lookup throws IndexOutOfRangeException at run time
 		        // and not at load.
-		        set = ᥥᝅ[0];
+		        set = expectedSets[0];
 		        break;
 	        case 2:
-		        set = ᥥᝅ[1];
+		        set = expectedSets[1];
 		        break;
 	        case 3:
 	        case 4:
-		        set = ᥥᝅ[2];
+		        set = expectedSets[2];
 		        break;
 	        case 5:
-		        set = ᥥᝅ[3];
+		        set = expectedSets[3];
 		        break;
 	        case 6:
 	        case 88:
@@ -65,10 +65,10 @@ public partial class TokenValidator
 		        set = CreateSet();
 		        break;
 	        case 7:
-		        set = ᥥᝅ[4];
+		        set = expectedSets[4];
 		        break;
 	        case 8:
-		        set = ᥥᝅ[5];
+		        set = expectedSets[5];
 		        break;
 	        case 9:
 	        case 10:
@@ -95,7 +95,7 @@ public partial class TokenValidator
 	        case 648:
 	        case 662:
 	        case 735:
-		        set = ᥥᝅ[6];
+		        set = expectedSets[6];
 		        break;
 	        case 12:
 	        case 13:
@@ -155,11 +155,11 @@ public partial class TokenValidator
 		        break;
 	        case 15:
 	        case 16:
-		        set = ᥥᝅ[7];
+		        set = expectedSets[7];
 		        break;
 	        case 17:
 	        case 18:
-		        set = ᥥᝅ[8];
+		        set = expectedSets[8];
 		        break;
 	        case 19:
 	        case 257:
@@ -180,24 +180,24 @@ public partial class TokenValidator
 	        case 22:
 	        case 541:
 	        case 576:
-		        set = ᥥᝅ[9];
+		        set = expectedSets[9];
 		        break;
 	        case 25:
 		        set = CreateSet(1);
 		        break;
 	        case 26:
 	        case 27:
-		        set = ᥥᝅ[10];
+		        set = expectedSets[10];
 		        break;
 	        case 28:
 	        case 718:
-		        set = ᥥᝅ[11];
+		        set = expectedSets[11];
 		        break;
 	        case 29:
-		        set = ᥥᝅ[12];
+		        set = expectedSets[12];
 		        break;
 	        case 30:
-		        set = ᥥᝅ[13];
+		        set = expectedSets[13];
 		        break;
 	        case 31:
 	        case 32:
@@ -221,7 +221,7 @@ public partial class TokenValidator
 	        case 674:
 	        case 727:
 	        case 728:
-		        set = ᥥᝅ[14];
+		        set = expectedSets[14];
 		        break;
 	        case 33:
 	        case 34:
@@ -232,7 +232,7 @@ public partial class TokenValidator
 	        case 553:
 	        case 554:
 	        case 667:
-		        set = ᥥᝅ[15];
+		        set = expectedSets[15];
 		        break;
 	        case 35:
 	        case 37:
@@ -264,14 +264,14 @@ public partial class TokenValidator
 	        case 719:
 	        case 722:
 	        case 740:
-		        set = ᥥᝅ[16];
+		        set = expectedSets[16];
 		        break;
 	        case 38:
 	        case 41:
-		        set = ᥥᝅ[17];
+		        set = expectedSets[17];
 		        break;
 	        case 39:
-		        set = ᥥᝅ[18];
+		        set = expectedSets[18];
 		        break;
 	        case 40:
 	        case 97:
@@ -279,7 +279,7 @@ public partial class TokenValidator
 	        case 163:
 	        case 388:
 	        case 479:
-		        set = ᥥᝅ[19];
+		        set = expectedSets[19];
 		        break;
 	        case 42:
 	        case 177:
@@ -294,15 +294,15 @@ public partial class TokenValidator
 	        case 588:
 	        case 640:
 		        // Sets with one or two kinds are built inline, while larger sets come from the
-		        // shared ᥥᝅ table. Moving a state between the two forms changes whether it gets a
-		        // shared object or a fresh one.
+		        // shared expectedSets table. Moving a state between the two forms changes whether it
+		        // gets a shared object or a fresh one.
 		        set = CreateSet(37);
 		        break;
 	        case 43:
 	        case 44:
 	        case 165:
 	        case 166:
-		        set = ᥥᝅ[20];
+		        set = expectedSets[20];
 		        break;
 	        case 45:
 	        case 46:
@@ -323,7 +323,7 @@ public partial class TokenValidator
 		        break;
 	        case 47:
 	        case 48:
-		        set = ᥥᝅ[21];
+		        set = expectedSets[21];
 		        break;
 	        case 49:
 	        case 179:
@@ -345,7 +345,7 @@ public partial class TokenValidator
 	        case 488:
 	        case 701:
 	        case 702:
-		        set = ᥥᝅ[22];
+		        set = expectedSets[22];
 		        break;
 	        case 53:
 	        case 169:
@@ -412,15 +412,15 @@ public partial class TokenValidator
 	        case 485:
 	        case 546:
 	        case 626:
-		        set = ᥥᝅ[23];
+		        set = expectedSets[23];
 		        break;
 	        case 57:
 	        case 78:
 	        case 158:
-		        set = ᥥᝅ[24];
+		        set = expectedSets[24];
 		        break;
 	        case 58:
-		        set = ᥥᝅ[25];
+		        set = expectedSets[25];
 		        break;
 	        case 59:
 		        set = CreateSet(216);
@@ -484,7 +484,7 @@ public partial class TokenValidator
 		        break;
 	        case 80:
 	        case 81:
-		        set = ᥥᝅ[26];
+		        set = expectedSets[26];
 		        break;
 	        case 82:
 		        set = CreateSet(36);
@@ -500,14 +500,14 @@ public partial class TokenValidator
 		        break;
 	        case 86:
 	        case 87:
-		        set = ᥥᝅ[27];
+		        set = expectedSets[27];
 		        break;
 	        case 89:
 	        case 92:
 	        case 149:
 	        case 150:
 	        case 153:
-		        set = ᥥᝅ[28];
+		        set = expectedSets[28];
 		        break;
 	        case 90:
 	        case 102:
@@ -673,49 +673,49 @@ public partial class TokenValidator
 		        set = CreateSet(2);
 		        break;
 	        case 146:
-		        set = ᥥᝅ[29];
+		        set = expectedSets[29];
 		        break;
 	        case 154:
-		        set = ᥥᝅ[30];
+		        set = expectedSets[30];
 		        break;
 	        case 159:
-		        set = ᥥᝅ[31];
+		        set = expectedSets[31];
 		        break;
 	        case 160:
-		        set = ᥥᝅ[32];
+		        set = expectedSets[32];
 		        break;
 	        case 161:
 	        case 162:
 	        case 477:
 	        case 478:
-		        set = ᥥᝅ[33];
+		        set = expectedSets[33];
 		        break;
 	        case 164:
-		        set = ᥥᝅ[34];
+		        set = expectedSets[34];
 		        break;
 	        case 173:
 	        case 174:
 	        case 319:
 	        case 328:
-		        set = ᥥᝅ[35];
+		        set = expectedSets[35];
 		        break;
 	        case 175:
 	        case 455:
-		        set = ᥥᝅ[36];
+		        set = expectedSets[36];
 		        break;
 	        case 176:
 	        case 375:
 		        set = CreateSet(135);
 		        break;
 	        case 183:
-		        set = ᥥᝅ[37];
+		        set = expectedSets[37];
 		        break;
 	        case 190:
 		        set = CreateSet(58, 126);
 		        break;
 	        case 191:
 	        case 192:
-		        set = ᥥᝅ[38];
+		        set = expectedSets[38];
 		        break;
 	        case 194:
 		        set = CreateSet(171);
@@ -728,7 +728,7 @@ public partial class TokenValidator
 	        case 243:
 	        case 247:
 	        case 249:
-		        set = ᥥᝅ[39];
+		        set = expectedSets[39];
 		        break;
 	        case 200:
 	        case 201:
@@ -752,21 +752,21 @@ public partial class TokenValidator
 	        case 246:
 	        case 269:
 	        case 273:
-		        set = ᥥᝅ[40];
+		        set = expectedSets[40];
 		        break;
 	        case 210:
 		        set = CreateSet(22, 143);
 		        break;
 	        case 216:
-		        set = ᥥᝅ[41];
+		        set = expectedSets[41];
 		        break;
 	        case 219:
 	        case 278:
-		        set = ᥥᝅ[42];
+		        set = expectedSets[42];
 		        break;
 	        case 220:
 	        case 279:
-		        set = ᥥᝅ[43];
+		        set = expectedSets[43];
 		        break;
 	        case 225:
 		        set = CreateSet(22, 70);
@@ -776,13 +776,13 @@ public partial class TokenValidator
 		        break;
 	        case 236:
 	        case 237:
-		        set = ᥥᝅ[44];
+		        set = expectedSets[44];
 		        break;
 	        case 240:
 		        set = CreateSet(64, 104);
 		        break;
 	        case 245:
-		        set = ᥥᝅ[45];
+		        set = expectedSets[45];
 		        break;
 	        case 252:
 	        case 550:
@@ -793,22 +793,22 @@ public partial class TokenValidator
 		        break;
 	        case 254:
 	        case 255:
-		        set = ᥥᝅ[46];
+		        set = expectedSets[46];
 		        break;
 	        case 261:
 	        case 262:
-		        set = ᥥᝅ[47];
+		        set = expectedSets[47];
 		        break;
 	        case 263:
-		        set = ᥥᝅ[48];
+		        set = expectedSets[48];
 		        break;
 	        case 266:
-		        set = ᥥᝅ[49];
+		        set = expectedSets[49];
 		        break;
 	        case 267:
 	        case 268:
 	        case 381:
-		        set = ᥥᝅ[50];
+		        set = expectedSets[50];
 		        break;
 	        case 270:
 	        case 275:
@@ -830,13 +830,13 @@ public partial class TokenValidator
 		        break;
 	        case 280:
 	        case 281:
-		        set = ᥥᝅ[51];
+		        set = expectedSets[51];
 		        break;
 	        case 285:
 	        case 327:
 	        case 342:
 	        case 404:
-		        set = ᥥᝅ[52];
+		        set = expectedSets[52];
 		        break;
 	        case 288:
 	        case 289:
@@ -846,7 +846,7 @@ public partial class TokenValidator
 	        case 325:
 	        case 339:
 	        case 340:
-		        set = ᥥᝅ[53];
+		        set = expectedSets[53];
 		        break;
 	        case 290:
 	        case 382:
@@ -857,13 +857,13 @@ public partial class TokenValidator
 		        set = CreateSet(108, 124, 231);
 		        break;
 	        case 292:
-		        set = ᥥᝅ[54];
+		        set = expectedSets[54];
 		        break;
 	        case 293:
 	        case 312:
-		        // This is the only case that indexes the table with a member, ᥙᝆ, and not with a
-		        // literal. The resulting set depends on that member's value when the call runs.
-		        set = ᥥᝅ[ᙒᝆ];
+		        // This is the only case that indexes the table with a member, indirectSetIndex, and not
+		        // with a literal. The resulting set depends on that member's value when the call runs.
+		        set = expectedSets[indirectSetIndex];
 		        break;
 	        case 294:
 		        set = CreateSet(5);
@@ -873,7 +873,7 @@ public partial class TokenValidator
 		        break;
 	        case 301:
 	        case 302:
-		        set = ᥥᝅ[56];
+		        set = expectedSets[56];
 		        break;
 	        case 303:
 	        case 308:
@@ -881,28 +881,28 @@ public partial class TokenValidator
 		        break;
 	        case 305:
 	        case 306:
-		        set = ᥥᝅ[57];
+		        set = expectedSets[57];
 		        break;
 	        case 311:
-		        set = ᥥᝅ[58];
+		        set = expectedSets[58];
 		        break;
 	        case 313:
 		        set = CreateSet(118);
 		        break;
 	        case 314:
 	        case 315:
-		        set = ᥥᝅ[59];
+		        set = expectedSets[59];
 		        break;
 	        case 317:
 	        case 318:
-		        set = ᥥᝅ[60];
+		        set = expectedSets[60];
 		        break;
 	        case 329:
 	        case 330:
-		        set = ᥥᝅ[61];
+		        set = expectedSets[61];
 		        break;
 	        case 331:
-		        set = ᥥᝅ[62];
+		        set = expectedSets[62];
 		        break;
 	        case 333:
 		        set = CreateSet(20, 138);
@@ -911,33 +911,33 @@ public partial class TokenValidator
 		        set = CreateSet(1, 21, 205);
 		        break;
 	        case 344:
-		        set = ᥥᝅ[63];
+		        set = expectedSets[63];
 		        break;
 	        case 345:
 	        case 349:
 		        set = CreateSet(152);
 		        break;
 	        case 346:
-		        set = ᥥᝅ[64];
+		        set = expectedSets[64];
 		        break;
 	        case 354:
 	        case 355:
-		        set = ᥥᝅ[65];
+		        set = expectedSets[65];
 		        break;
 	        case 358:
 		        set = CreateSet(74, 113);
 		        break;
 	        case 360:
 	        case 361:
-		        set = ᥥᝅ[66];
+		        set = expectedSets[66];
 		        break;
 	        case 363:
 	        case 364:
-		        set = ᥥᝅ[67];
+		        set = expectedSets[67];
 		        break;
 	        case 366:
 	        case 368:
-		        set = ᥥᝅ[68];
+		        set = expectedSets[68];
 		        break;
 	        case 371:
 	        case 377:
@@ -953,16 +953,16 @@ public partial class TokenValidator
 	        case 380:
 	        case 450:
 	        case 451:
-		        set = ᥥᝅ[69];
+		        set = expectedSets[69];
 		        break;
 	        case 383:
 	        case 384:
 	        case 386:
 	        case 387:
-		        set = ᥥᝅ[70];
+		        set = expectedSets[70];
 		        break;
 	        case 389:
-		        set = ᥥᝅ[71];
+		        set = expectedSets[71];
 		        break;
 	        case 398:
 		        set = CreateSet(211, 233);
@@ -971,16 +971,16 @@ public partial class TokenValidator
 	        case 401:
 	        case 406:
 	        case 407:
-		        set = ᥥᝅ[72];
+		        set = expectedSets[72];
 		        break;
 	        case 402:
 	        case 408:
-		        set = ᥥᝅ[73];
+		        set = expectedSets[73];
 		        break;
 	        case 403:
 	        case 411:
 	        case 418:
-		        set = ᥥᝅ[74];
+		        set = expectedSets[74];
 		        break;
 	        case 409:
 	        case 410:
@@ -988,26 +988,26 @@ public partial class TokenValidator
 	        case 417:
 	        case 698:
 	        case 699:
-		        set = ᥥᝅ[75];
+		        set = expectedSets[75];
 		        break;
 	        case 425:
 	        case 426:
-		        set = ᥥᝅ[76];
+		        set = expectedSets[76];
 		        break;
 	        case 428:
 	        case 430:
 	        case 431:
 	        case 589:
 	        case 641:
-		        set = ᥥᝅ[77];
+		        set = expectedSets[77];
 		        break;
 	        case 432:
 	        case 433:
-		        set = ᥥᝅ[78];
+		        set = expectedSets[78];
 		        break;
 	        case 434:
 	        case 435:
-		        set = ᥥᝅ[79];
+		        set = expectedSets[79];
 		        break;
 	        case 436:
 	        case 440:
@@ -1015,25 +1015,25 @@ public partial class TokenValidator
 		        break;
 	        case 444:
 	        case 448:
-		        set = ᥥᝅ[80];
+		        set = expectedSets[80];
 		        break;
 	        case 445:
 	        case 446:
-		        set = ᥥᝅ[81];
+		        set = expectedSets[81];
 		        break;
 	        case 447:
 		        set = CreateSet(21);
 		        break;
 	        case 454:
-		        set = ᥥᝅ[82];
+		        set = expectedSets[82];
 		        break;
 	        case 456:
 	        case 469:
-		        set = ᥥᝅ[83];
+		        set = expectedSets[83];
 		        break;
 	        case 457:
 	        case 470:
-		        set = ᥥᝅ[84];
+		        set = expectedSets[84];
 		        break;
 	        case 458:
 	        case 459:
@@ -1046,17 +1046,17 @@ public partial class TokenValidator
 		        set = CreateSet(13);
 		        break;
 	        case 467:
-		        set = ᥥᝅ[85];
+		        set = expectedSets[85];
 		        break;
 	        case 468:
-		        set = ᥥᝅ[86];
+		        set = expectedSets[86];
 		        break;
 	        case 480:
-		        set = ᥥᝅ[87];
+		        set = expectedSets[87];
 		        break;
 	        case 489:
 	        case 491:
-		        set = ᥥᝅ[88];
+		        set = expectedSets[88];
 		        break;
 	        case 494:
 	        case 495:
@@ -1064,7 +1064,7 @@ public partial class TokenValidator
 	        case 558:
 	        case 686:
 	        case 687:
-		        set = ᥥᝅ[89];
+		        set = expectedSets[89];
 		        break;
 	        case 497:
 	        case 498:
@@ -1075,12 +1075,12 @@ public partial class TokenValidator
 	        case 689:
 	        case 716:
 	        case 725:
-		        set = ᥥᝅ[90];
+		        set = expectedSets[90];
 		        break;
 	        case 500:
 	        case 506:
 	        case 515:
-		        set = ᥥᝅ[91];
+		        set = expectedSets[91];
 		        break;
 	        case 501:
 	        case 502:
@@ -1091,11 +1091,11 @@ public partial class TokenValidator
 	        case 509:
 	        case 511:
 	        case 516:
-		        set = ᥥᝅ[92];
+		        set = expectedSets[92];
 		        break;
 	        case 512:
 	        case 514:
-		        set = ᥥᝅ[93];
+		        set = expectedSets[93];
 		        break;
 	        case 521:
 	        case 534:
@@ -1108,7 +1108,7 @@ public partial class TokenValidator
 	        case 523:
 	        case 595:
 	        case 596:
-		        set = ᥥᝅ[94];
+		        set = expectedSets[94];
 		        break;
 	        case 531:
 	        case 532:
@@ -1117,11 +1117,11 @@ public partial class TokenValidator
 		        break;
 	        case 537:
 	        case 538:
-		        set = ᥥᝅ[95];
+		        set = expectedSets[95];
 		        break;
 	        case 542:
 	        case 543:
-		        set = ᥥᝅ[96];
+		        set = expectedSets[96];
 		        break;
 	        case 544:
 	        case 545:
@@ -1140,31 +1140,31 @@ public partial class TokenValidator
 		        break;
 	        case 567:
 	        case 568:
-		        set = ᥥᝅ[97];
+		        set = expectedSets[97];
 		        break;
 	        case 569:
 	        case 570:
-		        set = ᥥᝅ[98];
+		        set = expectedSets[98];
 		        break;
 	        case 571:
 	        case 572:
 	        case 583:
-		        set = ᥥᝅ[99];
+		        set = expectedSets[99];
 		        break;
 	        case 577:
 	        case 578:
-		        set = ᥥᝅ[100];
+		        set = expectedSets[100];
 		        break;
 	        case 579:
 	        case 580:
 	        case 705:
-		        set = ᥥᝅ[101];
+		        set = expectedSets[101];
 		        break;
 	        case 581:
-		        set = ᥥᝅ[102];
+		        set = expectedSets[102];
 		        break;
 	        case 582:
-		        set = ᥥᝅ[103];
+		        set = expectedSets[103];
 		        break;
 	        case 584:
 	        case 594:
@@ -1172,20 +1172,20 @@ public partial class TokenValidator
 		        break;
 	        case 600:
 	        case 601:
-		        set = ᥥᝅ[104];
+		        set = expectedSets[104];
 		        break;
 	        case 602:
-		        set = ᥥᝅ[105];
+		        set = expectedSets[105];
 		        break;
 	        case 603:
 	        case 634:
-		        set = ᥥᝅ[106];
+		        set = expectedSets[106];
 		        break;
 	        case 606:
 	        case 607:
 	        case 608:
 	        case 625:
-		        set = ᥥᝅ[107];
+		        set = expectedSets[107];
 		        break;
 	        case 609:
 	        case 613:
@@ -1195,24 +1195,24 @@ public partial class TokenValidator
 		        set = CreateSet(128, 198);
 		        break;
 	        case 615:
-		        set = ᥥᝅ[108];
+		        set = expectedSets[108];
 		        break;
 	        case 618:
-		        set = ᥥᝅ[109];
+		        set = expectedSets[109];
 		        break;
 	        case 619:
-		        set = ᥥᝅ[110];
+		        set = expectedSets[110];
 		        break;
 	        case 628:
 	        case 629:
 	        case 631:
 	        case 697:
 	        case 700:
-		        set = ᥥᝅ[111];
+		        set = expectedSets[111];
 		        break;
 	        case 632:
 	        case 633:
-		        set = ᥥᝅ[112];
+		        set = expectedSets[112];
 		        break;
 	        case 636:
 	        case 638:
@@ -1220,17 +1220,17 @@ public partial class TokenValidator
 		        set = CreateSet(119);
 		        break;
 	        case 637:
-		        set = ᥥᝅ[113];
+		        set = expectedSets[113];
 		        break;
 	        case 639:
-		        set = ᥥᝅ[114];
+		        set = expectedSets[114];
 		        break;
 	        case 645:
 		        set = CreateSet(56, 189, 193);
 		        break;
 	        case 649:
 	        case 650:
-		        set = ᥥᝅ[115];
+		        set = expectedSets[115];
 		        break;
 	        case 651:
 	        case 658:
@@ -1240,7 +1240,7 @@ public partial class TokenValidator
 		        set = CreateSet(101);
 		        break;
 	        case 660:
-		        set = ᥥᝅ[116];
+		        set = expectedSets[116];
 		        break;
 	        case 663:
 	        case 664:
@@ -1252,33 +1252,33 @@ public partial class TokenValidator
 		        set = CreateSet(3);
 		        break;
 	        case 666:
-		        set = ᥥᝅ[117];
+		        set = expectedSets[117];
 		        break;
 	        case 675:
 	        case 676:
-		        set = ᥥᝅ[118];
+		        set = expectedSets[118];
 		        break;
 	        case 677:
 	        case 685:
-		        set = ᥥᝅ[119];
+		        set = expectedSets[119];
 		        break;
 	        case 681:
-		        set = ᥥᝅ[120];
+		        set = expectedSets[120];
 		        break;
 	        case 690:
 	        case 692:
-		        set = ᥥᝅ[121];
+		        set = expectedSets[121];
 		        break;
 	        case 693:
 	        case 704:
-		        set = ᥥᝅ[122];
+		        set = expectedSets[122];
 		        break;
 	        case 694:
 	        case 695:
-		        set = ᥥᝅ[123];
+		        set = expectedSets[123];
 		        break;
 	        case 696:
-		        set = ᥥᝅ[124];
+		        set = expectedSets[124];
 		        break;
 	        case 706:
 		        set = CreateSet(136);
@@ -1291,7 +1291,7 @@ public partial class TokenValidator
 		        set = CreateSet(169);
 		        break;
 	        case 729:
-		        set = ᥥᝅ[125];
+		        set = expectedSets[125];
 		        break;
 	        case 730:
 		        set = CreateSet(160);
@@ -1301,25 +1301,25 @@ public partial class TokenValidator
 		        break;
 	        case 732:
 	        case 733:
-		        set = ᥥᝅ[126];
+		        set = expectedSets[126];
 		        break;
 	        case 738:
 		        set = CreateSet(11);
 		        break;
 	        case 739:
-		        set = ᥥᝅ[127];
+		        set = expectedSets[127];
 		        break;
 	        case 741:
 		        set = CreateSet(173);
 		        break;
 	        case 742:
-		        set = ᥥᝅ[128];
+		        set = expectedSets[128];
 		        break;
 	        case 743:
 		        set = CreateSet(67, 213);
 		        break;
 	        case 744:
-		        set = ᥥᝅ[129];
+		        set = expectedSets[129];
 		        break;
 	        default:
 		        // An unknown state is a logic error in the parser and not an input error, so it
@@ -1350,7 +1350,7 @@ public partial class TokenValidator
 		    ReportUnexpected(token);
 		    // The expected kind is appended as its plain integer value, for example "…37" when
 		    // kind is 37, not as a token name.
-		    xos.AppendLine(Resources.ចᙀ + kind);
+		    log.AppendLine(Resources.ចᙀ + kind);
 	    }
     }
 
@@ -1362,8 +1362,8 @@ public partial class TokenValidator
     {
 	    // The token is joined to the message through its string conversion, so what appears in the
 	    // log depends on how Token formats itself.
-	    xos.AppendLine(Resources.ជᙀ + token);
+	    log.AppendLine(Resources.ជᙀ + token);
 	    // Duplicates are kept; the same token reported twice is added twice.
-	    ᥣᝅ.Add(token);
+	    unexpectedTokens.Add(token);
     }
 }
