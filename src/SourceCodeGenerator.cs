@@ -297,7 +297,7 @@ public class SourceCodeGenerator : CodeGenerator
     /// Routes through the ICodeGenerator interface, because GenerateCodeFromStatement is reached
     /// only through that interface; the writer and options are handed over for this single call.
     /// </summary>
-    public void ywg(CodeStatement e, TextWriter w, CodeGeneratorOptions o)
+    public void WriteStatement(CodeStatement e, TextWriter w, CodeGeneratorOptions o)
     {
         ((ICodeGenerator)this).GenerateCodeFromStatement(e, w, o);
     }
@@ -430,7 +430,7 @@ public class SourceCodeGenerator : CodeGenerator
     /// </summary>
     protected override string GetTypeOutput(CodeTypeReference value)
     {
-        return (value.ToString());
+        return value.ToString();
     }
 
     protected override string QuoteSnippetString(string value)

@@ -10,7 +10,7 @@ internal static class XmlSchemaSyntaxReader
 {
     static XmlSchemaSet schemaSet;
 
-    internal static SyntaxDefinition wnv(XmlReader reader, bool skipValidation)
+    internal static SyntaxDefinition ReadDefinition(XmlReader reader, bool skipValidation)
     {
         if (!skipValidation && schemaSet == null)
             schemaSet = SyntaxReaders.LoadSchema("SyntaxDefinition.xsd");
@@ -32,7 +32,7 @@ internal static class XmlSyntaxReader
 {
     static XmlSchemaSet schemaSet;
 
-    internal static SyntaxDefinition wob(XmlReader reader, bool skipValidation)
+    internal static SyntaxDefinition ReadDefinition(XmlReader reader, bool skipValidation)
     {
         if (!skipValidation && schemaSet == null)
             schemaSet = SyntaxReaders.LoadSchema("SyntaxDefinitionPlain.xsd");

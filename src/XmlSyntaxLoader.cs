@@ -32,9 +32,9 @@ public static class XmlSyntaxLoader
             // The root namespace picks the format. The XSHD namespace goes to one reader, and any
             // other namespace, including none, goes to the other.
             if (reader.NamespaceURI == XshdSyntaxDefinition.XmlNamespace)
-                return XmlSchemaSyntaxReader.wnv(reader, skipValidation);
+                return XmlSchemaSyntaxReader.ReadDefinition(reader, skipValidation);
             else
-                return XmlSyntaxReader.wob(reader, skipValidation);
+                return XmlSyntaxReader.ReadDefinition(reader, skipValidation);
         }
         catch (XmlSchemaException ex)
         {

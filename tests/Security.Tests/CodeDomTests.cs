@@ -72,7 +72,7 @@ public class CodeDomTests
             { "MethodInvokeArguments", Resources.ᙑᙠ }, { "ArgumentSeparator", Resources.ᙓᙠ },
         };
         var writer = new StringWriter();
-        new SourceCodeGenerator().ywg(AssignCall(), writer, new CodeGeneratorOptions());
+        new SourceCodeGenerator().WriteStatement(AssignCall(), writer, new CodeGeneratorOptions());
         Assert.Equal(Expected(name => names[name]), writer.ToString());
     }
 
