@@ -5,18 +5,10 @@ using System.Reflection;
 
 /// <summary>
 /// An attribute that adds generated members to the type declared for the class it marks.
-/// Generate is the entry; by default it hands on to Destill, which does nothing.
 /// </summary>
 public abstract class CodeGeneratorBase : Attribute
 {
-    public virtual void Generate(CodeNamespace cns, CodeTypeDeclaration ctd, Type type)
-    {
-        Destill(cns, ctd, type);
-    }
-
-    public virtual void Destill(CodeNamespace cns, CodeTypeDeclaration ctd, Type type)
-    {
-    }
+    public abstract void Generate(CodeNamespace cns, CodeTypeDeclaration ctd, Type type);
 }
 
 /// <summary>

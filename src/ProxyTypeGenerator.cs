@@ -1,7 +1,6 @@
 using System;
 using System.CodeDom;
 using System.Reflection;
-using Legacy = System.Windows.Forms;
 
 [AttributeUsage(AttributeTargets.Class)]
 public class ProxyTypeGenerator : CodeGeneratorBase
@@ -13,7 +12,7 @@ public class ProxyTypeGenerator : CodeGeneratorBase
 		this.baseType = baseType;
 	}
 
-	public override void Destill(CodeNamespace cns, CodeTypeDeclaration ctd, Type type)
+	public override void Generate(CodeNamespace cns, CodeTypeDeclaration ctd, Type type)
 	{
 		// A kind of 0 is handled like Abstract. It gets the data controller base and a hint
 		// property that always returns false.
@@ -45,27 +44,26 @@ public class ProxyTypeGenerator : CodeGeneratorBase
 				// Being private, this constructor can only be called from inside the subclass,
 				// such as by its static field initializer.
 				item.Attributes = MemberAttributes.Private;
-                ParameterInfo[] array = constructor.GetParameters();
-				for (int j2 = 0; j2 < array.Length; j2++)
+                ParameterInfo[] parameters = constructor.GetParameters();
+				for (int i = 0; i < parameters.Length; i++)
 				{
-                    ParameterInfo parameterInfo = array[j2];
 					// One null per parameter makes the base call match the constructor's arity.
 					// Value-typed parameters would not accept null.
 					item.BaseConstructorArgs.Add(new CodePrimitiveExpression(null));
 				}
 				eventArgsType.Members.Add(item);
 			}
-			var fensterargsField = new CodeMemberField(eventArgsType.Name, Resources.AddExtensionsMethod);
+			var instanceField = new CodeMemberField(eventArgsType.Name, Resources.AddExtensionsMethod);
 			// A static initializer creates one shared instance per generated type.
-			fensterargsField.Attributes = MemberAttributes.Assembly | MemberAttributes.Static;
-			fensterargsField.InitExpression = new CodeObjectCreateExpression(new CodeTypeReference(eventArgsType.Name));
-			eventArgsType.Members.Add(fensterargsField);
-            var ungambleProperty = new CodeMemberProperty();
-			ungambleProperty.Name = Resources.Ungamble;
-			ungambleProperty.Type = new CodeTypeReference(typeof(bool));
-			ungambleProperty.Attributes = MemberAttributes.Public | MemberAttributes.Override;
-			ungambleProperty.GetStatements.Add(new CodeMethodReturnStatement(new CodePrimitiveExpression(true)));
-			eventArgsType.Members.Add(ungambleProperty);
+			instanceField.Attributes = MemberAttributes.Assembly | MemberAttributes.Static;
+			instanceField.InitExpression = new CodeObjectCreateExpression(new CodeTypeReference(eventArgsType.Name));
+			eventArgsType.Members.Add(instanceField);
+            var overrideProperty = new CodeMemberProperty();
+			overrideProperty.Name = Resources.Ungamble;
+			overrideProperty.Type = new CodeTypeReference(typeof(bool));
+			overrideProperty.Attributes = MemberAttributes.Public | MemberAttributes.Override;
+			overrideProperty.GetStatements.Add(new CodeMethodReturnStatement(new CodePrimitiveExpression(true)));
+			eventArgsType.Members.Add(overrideProperty);
 			var syncExecuteOnUiThread = new CodeMemberMethod();
 			syncExecuteOnUiThread.Name = Resources.SyncExecuteOnUiThread;
 			syncExecuteOnUiThread.Attributes = MemberAttributes.Public | MemberAttributes.Override;
@@ -81,20 +79,20 @@ public class ProxyTypeGenerator : CodeGeneratorBase
 			// The name is wrapped in brackets, so a subclass named "XFoo" returns "[XFoo]".
 			syncExecuteOnUiThread.Statements.Add(new CodeMethodReturnStatement(new CodePrimitiveExpression("[" + eventArgsType.Name + "]")));
 			eventArgsType.Members.Add(syncExecuteOnUiThread);
-            var fensterargProperty = new CodeMemberProperty();
-			fensterargProperty.Name = Resources.AddExtensions;
-			fensterargProperty.Type = new CodeTypeReference(ctd.Name);
-			fensterargProperty.Attributes = MemberAttributes.Static | MemberAttributes.Public;
+            var instanceProperty = new CodeMemberProperty();
+			instanceProperty.Name = Resources.AddExtensions;
+			instanceProperty.Type = new CodeTypeReference(ctd.Name);
+			instanceProperty.Attributes = MemberAttributes.Static | MemberAttributes.Public;
 			// Shadow adds the new modifier so the accessor hides an inherited static member of the
 			// same name.
 			if (baseType == ProxyKind.Shadow)
 			{
-				fensterargProperty.Attributes |= MemberAttributes.New;
+				instanceProperty.Attributes |= MemberAttributes.New;
 			}
 			var field = new CodeTypeReferenceExpression(eventArgsType.Name);
 			var getMemberExpression = new CodePropertyReferenceExpression(field, Resources.Uniqueness);
-			fensterargProperty.GetStatements.Add(new CodeMethodReturnStatement(getMemberExpression));
-			ctd.Members.Add(fensterargProperty);
+			instanceProperty.GetStatements.Add(new CodeMethodReturnStatement(getMemberExpression));
+			ctd.Members.Add(instanceProperty);
 		}
 	}
 }
