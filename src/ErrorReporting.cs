@@ -45,3 +45,38 @@ internal sealed class Lexer
 {
     public Token lookAhead;
 }
+
+public class ErrorReporter
+{
+    public int count;
+    public SourcePosition Start;
+    public SourcePosition End;
+    public ErrorInfo Error;
+    System.Text.StringBuilder output;
+    public ErrorReporter()
+    {
+        output = new System.Text.StringBuilder();
+        Start = WriteComment;
+        End = WriteComment;
+        Error = WriteTag;
+    }
+    public String Report
+    {
+        get
+        {
+            return output.ToString();
+        }
+    }
+    void WriteComment(int indent, int column, int line)
+    {
+        output.Append(String.Format(Resources.commentFormatString, new Object[] { indent, column, line }));
+        output.Append(Resources.commentNewline);
+        this.count++;
+    }
+    void WriteTag(int indent, int column, String name)
+    {
+        output.Append(String.Format(Resources.tagFormatString, new Object[] { indent, column, name }));
+        output.Append(Resources.tagNewline);
+        this.count++;
+    }
+}

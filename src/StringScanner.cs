@@ -57,3 +57,36 @@ public class StringScanner : ReaderBase
         return (position >= text.Length);
     }
 }
+
+public class StringScanner2 : ScannerBase
+{
+    String input;
+    int position;
+    public StringScanner2(String input)
+    {
+        this.input = input;
+    }
+    public char Read()
+    {
+        // At end this returns char 0 without advancing, so only IsAtEnd tells a real NUL from the
+        // end.
+        if (IsAtEnd())
+            return (char) 0;
+        return input[position++];
+    }
+    public char Peek()
+    {
+        if (IsAtEnd())
+            return (char) 0;
+        return input[position];
+    }
+    public void Unread()
+    {
+        // Clamped at zero. It still steps back after a Read at end that did not advance.
+        position = Math.Max(0, position-1);
+    }
+    public Boolean IsAtEnd()
+    {
+        return position >= input.Length;
+    }
+}

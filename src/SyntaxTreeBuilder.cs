@@ -61,3 +61,54 @@ public class SyntaxTreeBuilder : SyntaxNodeBase
 
 	private Stack nodeStack = new Stack();
 }
+
+public class TreeBuilder : TreeBuilderBase
+{
+    System.Collections.Stack stack = new System.Collections.Stack();
+    SyntaxNode2 current;
+    System.Collections.ArrayList attrlist = new System.Collections.ArrayList();
+    public void Push(SyntaxNode2 block)
+    {
+        stack.Push(block);
+    }
+    public void PopToCurrent()
+    {
+        current = (SyntaxNode2)stack.Pop();
+    }
+    public SyntaxNode2 Pop()
+    {
+        return (SyntaxNode2) stack.Pop();
+    }
+    public override void AddChild(SyntaxNode2 childNode)
+    {
+        if(childNode != null)
+        {
+        // The stack must not be empty here. The child becomes current, so pending attributes land
+        // on it.
+        SyntaxNode2 block = (SyntaxNode2) stack.Peek();
+        block.Children.Add(childNode);
+        childNode.Parent = block;
+        this.current = childNode;
+        }
+    }
+    public void AddAttribute(String key, Object val)
+    {
+        attrlist.Add(new System.Collections.DictionaryEntry(key, val));
+    }
+    public void ApplyAttributes()
+    {
+        // With no current node, pending attributes stay queued for a later call.
+        if(this.current == null)
+            return;
+        // Entries apply in insertion order, so a repeated key keeps its last value.
+        foreach (System.Collections.DictionaryEntry entry in attrlist)
+        {
+            current.attrs[entry.Key] = entry.Value;
+        }
+        attrlist.Clear();
+    }
+    public override Object Accept(INodeVisitor visitor, Object data)
+    {
+        return visitor.Visit(this, data);
+    }
+}
