@@ -2,8 +2,6 @@ public partial class MemberSorter
 {
     private MemberSorter(ComparisonHandler inner)
     {
-        ExecutionTrace.ExecutionState.Marker = Defaults.Resumed;
-
         _inner = inner;
     }
 }

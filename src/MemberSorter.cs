@@ -21,21 +21,17 @@ public partial class MemberSorter : IComparer
     /// </summary>
     public int Compare(object a, object b)
     {
-        ExecutionTrace.ExecutionState.Marker = Defaults.Resumed;
-
         return _inner(a, b);
     }
 
     static int _MemberInfoComparer(object a, object b)
     {
-        ExecutionTrace.ExecutionState.Marker = Defaults.Resumed;
-
         System.Type ta = (System.Type)a;
         System.Type tb = (System.Type)b;
 
         // Delegate-typed parameters sort after all other types, as "1" for the delegate side puts
-        // it later; same-kind types fall back to an ordinal-insensitive culture compare of the
-        // short type name.
+        // it later; same-kind types fall back to a culture-sensitive compare of the short type
+        // name.
         if (ta.IsSubclassOf(typeof(System.MulticastDelegate)) != tb.IsSubclassOf(typeof(MulticastDelegate)))
         {
             return ta.IsSubclassOf(typeof(System.MulticastDelegate)) ? 1 : -1;
@@ -48,8 +44,6 @@ public partial class MemberSorter : IComparer
 
     static int _NameInfoComparer(object a, object b)
     {
-        ExecutionTrace.ExecutionState.Marker = Defaults.Resumed;
-
         return string.Compare(((MemberInfo)a).Name, ((MemberInfo)b).Name);
     }
 
@@ -59,8 +53,6 @@ public partial class MemberSorter : IComparer
     /// </summary>
     public static MemberInfo[] Sort(MemberInfo[] inf)
     {
-        ExecutionTrace.ExecutionState.Marker = Defaults.Resumed;
-
         Array.Sort(inf, NameComparer);
 
         return inf;
@@ -68,8 +60,6 @@ public partial class MemberSorter : IComparer
 
     static int _MethodBaseInfoComparer(object a, object b)
     {
-        ExecutionTrace.ExecutionState.Marker = Defaults.Resumed;
-
         MethodBase mbA = (MethodBase)a;
         MethodBase mbB = (MethodBase)b;
 
@@ -115,8 +105,6 @@ public partial class MemberSorter : IComparer
 
     public static MethodBase[] Sort(MethodBase[] inf)
     {
-        ExecutionTrace.ExecutionState.Marker = Defaults.Resumed;
-
         Array.Sort(inf, MethodComparer);
 
         return inf;
@@ -124,8 +112,6 @@ public partial class MemberSorter : IComparer
 
     static int _PropertyInfoComparer(object a, object b)
     {
-        ExecutionTrace.ExecutionState.Marker = Defaults.Resumed;
-
         PropertyInfo pA = (PropertyInfo)a;
         PropertyInfo pB = (PropertyInfo)b;
 
@@ -146,8 +132,6 @@ public partial class MemberSorter : IComparer
 
     public static PropertyInfo[] Sort(PropertyInfo[] inf)
     {
-        ExecutionTrace.ExecutionState.Marker = Defaults.Resumed;
-
         Array.Sort(inf, PropertyComparer);
 
         return inf;
@@ -155,8 +139,6 @@ public partial class MemberSorter : IComparer
 
     static int _EventInfoComparer(object a, object b)
     {
-        ExecutionTrace.ExecutionState.Marker = Defaults.Resumed;
-
         EventInfo eA = (EventInfo)a;
         EventInfo eB = (EventInfo)b;
 
@@ -176,8 +158,6 @@ public partial class MemberSorter : IComparer
 
     public static EventInfo[] Sort(EventInfo[] inf)
     {
-        ExecutionTrace.ExecutionState.Marker = Defaults.Resumed;
-
         Array.Sort(inf, EventComparer);
 
         return inf;
@@ -189,8 +169,6 @@ public partial class MemberSorter : IComparer
     /// </summary>
     static MemberSorter()
     {
-        ExecutionTrace.ExecutionState.Marker = Defaults.Resumed;
-
         NameComparer = new MemberSorter(_NameInfoComparer);
         MethodComparer = new MemberSorter(_MethodBaseInfoComparer);
         PropertyComparer = new MemberSorter(_PropertyInfoComparer);
