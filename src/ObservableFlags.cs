@@ -6,26 +6,26 @@ using System.ComponentModel;
 /// </summary>
 public class ObservableFlags : INotifyPropertyChanged
 {
-    private bool _CreateConstructor;
-    private bool _ObservableCollection;
-    private bool _PrivateFields;
-    private bool _RaseOnPropertyChanged;
-    private bool _SetPrivateFields;
+    private bool _IsLoaded;
+    private bool _IsExpanded;
+    private bool _IsDirty;
+    private bool _IsActive;
+    private bool _IsEnabled;
     private bool _UsingStatement;
     private bool _lockStatement;
-    private bool _bracketStyle1;
-    private bool _bracketStyle2;
-    private bool _bracketStyle3;
-    private bool _bracketStyle4;
+    private bool _IsModified;
+    private bool _IsReadOnly;
+    private bool _IsVisible;
+    private bool _IsSelected;
 
     public bool IsModified
     {
-        get { return _bracketStyle1; }
+        get { return _IsModified; }
         set
         {
-            if (_bracketStyle1 != value)
+            if (_IsModified != value)
             {
-                _bracketStyle1 = value;
+                _IsModified = value;
                 OnPropertyChanged("IsModified");
             }
         }
@@ -33,12 +33,12 @@ public class ObservableFlags : INotifyPropertyChanged
 
     public bool IsReadOnly
     {
-        get { return _bracketStyle2; }
+        get { return _IsReadOnly; }
         set
         {
-            if (_bracketStyle2 != value)
+            if (_IsReadOnly != value)
             {
-                _bracketStyle2 = value;
+                _IsReadOnly = value;
                 OnPropertyChanged("IsReadOnly");
             }
         }
@@ -46,12 +46,12 @@ public class ObservableFlags : INotifyPropertyChanged
 
     public bool IsVisible
     {
-        get { return _bracketStyle3; }
+        get { return _IsVisible; }
         set
         {
-            if (_bracketStyle3 != value)
+            if (_IsVisible != value)
             {
-                _bracketStyle3 = value;
+                _IsVisible = value;
                 OnPropertyChanged("IsVisible");
             }
         }
@@ -59,12 +59,12 @@ public class ObservableFlags : INotifyPropertyChanged
 
     public bool IsSelected
     {
-        get { return _bracketStyle4; }
+        get { return _IsSelected; }
         set
         {
-            if (_bracketStyle4 != value)
+            if (_IsSelected != value)
             {
-                _bracketStyle4 = value;
+                _IsSelected = value;
                 OnPropertyChanged("IsSelected");
             }
         }
@@ -85,12 +85,12 @@ public class ObservableFlags : INotifyPropertyChanged
 
     public bool IsExpanded
     {
-        get { return _ObservableCollection; }
+        get { return _IsExpanded; }
         set
         {
-            if (_ObservableCollection != value)
+            if (_IsExpanded != value)
             {
-                _ObservableCollection = value;
+                _IsExpanded = value;
                 OnPropertyChanged("IsExpanded");
             }
         }
@@ -111,12 +111,12 @@ public class ObservableFlags : INotifyPropertyChanged
 
     public bool IsActive
     {
-        get { return _RaseOnPropertyChanged; }
+        get { return _IsActive; }
         set
         {
-            if (_RaseOnPropertyChanged != value)
+            if (_IsActive != value)
             {
-                _RaseOnPropertyChanged = value;
+                _IsActive = value;
                 OnPropertyChanged("IsActive");
             }
         }
@@ -124,12 +124,12 @@ public class ObservableFlags : INotifyPropertyChanged
 
     public bool IsDirty
     {
-        get { return _PrivateFields; }
+        get { return _IsDirty; }
         set
         {
-            if (_PrivateFields != value)
+            if (_IsDirty != value)
             {
-                _PrivateFields = value;
+                _IsDirty = value;
                 OnPropertyChanged("IsDirty");
             }
         }
@@ -137,12 +137,12 @@ public class ObservableFlags : INotifyPropertyChanged
 
     public bool IsLoaded
     {
-        get { return _CreateConstructor; }
+        get { return _IsLoaded; }
         set
         {
-            if (_CreateConstructor != value)
+            if (_IsLoaded != value)
             {
-                _CreateConstructor = value;
+                _IsLoaded = value;
                 OnPropertyChanged("IsLoaded");
             }
         }
@@ -151,12 +151,12 @@ public class ObservableFlags : INotifyPropertyChanged
 
     public bool IsEnabled
     {
-        get { return _SetPrivateFields; }
+        get { return _IsEnabled; }
         set
         {
-            if (_SetPrivateFields != value)
+            if (_IsEnabled != value)
             {
-                _SetPrivateFields = value;
+                _IsEnabled = value;
                 OnPropertyChanged("IsEnabled");
             }
         }
