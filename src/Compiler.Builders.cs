@@ -6,7 +6,7 @@ public partial class MethodBuilder
 	{
 		ReturnType = type;
 		Name = name;
-		cs = new StatementBuilder(Statements);
+		body = new StatementBuilder(Statements);
 	}
 }
 
@@ -16,8 +16,8 @@ public partial class PropertyBuilder
 	{
 		Type = type;
 		Name = name;
-		cs1 = new StatementBuilder(GetStatements);
-		cs2 = new StatementBuilder(SetStatements);
+		getter = new StatementBuilder(GetStatements);
+		setter = new StatementBuilder(SetStatements);
 	}
 }
 

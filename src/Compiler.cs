@@ -167,8 +167,8 @@ public partial class MethodBuilder : CodeMemberMethod
 	/// Body hands out this builder, and its statements go to the method body only if it wraps this
 	/// method's Statements collection.
 	/// </summary>
-	StatementBuilder cs;
-	public StatementBuilder Body { get { return cs; } }
+	StatementBuilder body;
+	public StatementBuilder Body { get { return body; } }
 	#endregion
 }
 
@@ -178,14 +178,14 @@ public partial class MethodBuilder : CodeMemberMethod
 public partial class PropertyBuilder : CodeMemberProperty
 {
 	#region Body (statements)
-	StatementBuilder cs1;
-	StatementBuilder cs2;
+	StatementBuilder getter;
+	StatementBuilder setter;
 	/// <summary>
 	/// Getter wraps the get statements and Setter wraps the set statements. AddPropertyForField
 	/// writes its return through Getter.
 	/// </summary>
-	public StatementBuilder Getter { get { return cs1; } }
-	public StatementBuilder Setter { get { return cs2; } }
+	public StatementBuilder Getter { get { return getter; } }
+	public StatementBuilder Setter { get { return setter; } }
 	#endregion
 }
 
@@ -390,9 +390,7 @@ public static class CodeDomFactory
 	/// <summary>A null value offered by various CodeDOM languages.</summary>
 	public static CodePrimitiveExpression NullLiteral
 	{
-		// The cast to object selects the object constructor, which gives the language's null
-		// literal.
-		get { return new CodePrimitiveExpression((object)null); }
+		get { return new CodePrimitiveExpression(null); }
 	}
 	/// <summary>Adds a summary to the provided type member.</summary>
 	public static void AddDocSummary(CodeTypeMember member, string summary)
