@@ -7,7 +7,7 @@ internal sealed class DeferredEventQueue
     public void Enqueue(EventHandler handler, object sender, EventArgs e)
     {
         // A null handler is dropped here, so Call never invokes null.
-        if ((object)handler != null)
+        if (handler != null)
         {
             this._queue.Enqueue(new DeferredEventQueue.PendingEvent(handler, sender, e));
         }

@@ -20,10 +20,9 @@ public sealed class FileConverter
 		{
 			// An unrecognised direction yields an empty pattern.
 			string result = "";
-			ConversionDirection direction = this.direction;
-			if (direction != ConversionDirection.VBNetToCSharp)
+			if (this.direction != ConversionDirection.VBNetToCSharp)
 			{
-				if (direction == ConversionDirection.CSharpToVBNet)
+				if (this.direction == ConversionDirection.CSharpToVBNet)
 				{
 					result = Resources.CsFilePattern;
 				}
@@ -42,10 +41,9 @@ public sealed class FileConverter
 		{
 			// An unrecognised direction yields an empty extension.
 			string result = "";
-			ConversionDirection direction = this.direction;
-			if (direction != ConversionDirection.VBNetToCSharp)
+			if (this.direction != ConversionDirection.VBNetToCSharp)
 			{
-				if (direction == ConversionDirection.CSharpToVBNet)
+				if (this.direction == ConversionDirection.CSharpToVBNet)
 				{
 					result = Resources.VbExtension;
 				}
@@ -152,29 +150,25 @@ public sealed class FileConverter
 		{
 			targetDir = sourceDir;
 		}
-		string[] array = Strings.Split(wildcards, ",", -1, CompareMethod.Text);
-		if (array.Length > 0)
+		string[] patterns = Strings.Split(wildcards, ",", -1, CompareMethod.Text);
+		if (patterns.Length > 0)
 		{
 			// The first pattern seeds the list and each later pattern's matches are appended, so a
 			// file matching two patterns is converted twice and counted twice.
-			string[] files = Directory.GetFiles(sourceDir, array[0]);
-			int num = 1;
-			int num2 = array.Length - 1;
-			for (int i = num; i <= num2; i++)
+			string[] files = Directory.GetFiles(sourceDir, patterns[0]);
+			for (int i = 1; i < patterns.Length; i++)
 			{
-				string[] files2 = Directory.GetFiles(sourceDir, array[i]);
-				if (files2.Length > 0)
+				string[] moreFiles = Directory.GetFiles(sourceDir, patterns[i]);
+				if (moreFiles.Length > 0)
 				{
 					// The array grows first, then the new matches are copied into the freshly
 					// added tail; with 3 files and 2 more, the size becomes 5 and copying starts
 					// at index 3.
-					Array.Resize<string>(ref files, checked(files.Length + files2.Length));
-					files2.CopyTo(files, checked(files.Length - files2.Length));
+					Array.Resize<string>(ref files, checked(files.Length + moreFiles.Length));
+					moreFiles.CopyTo(files, checked(files.Length - moreFiles.Length));
 				}
 			}
-			int num3 = 0;
-			int num4 = files.Length - 1;
-			for (int j = num3; j <= num4; j++)
+			for (int j = 0; j < files.Length; j++)
 			{
 				// The target keeps the source base name and swaps in the target extension, so
 				// "Form1.vb" becomes "Form1.cs" when converting to C#.
@@ -187,10 +181,10 @@ public sealed class FileConverter
 				int k = 0;
 				while (k < directories.Length)
 				{
-					string text = directories[k];
+					string directory = directories[k];
 					// Subfolders inherit the resolved wildcards and a mirrored target path, so a
 					// source subfolder "A" writes into targetDir\A.
-					this.ConvertDirectory(text, wildcards, Path.Combine(targetDir, Path.GetFileName(text)), true, overwriteExistingFiles, fixNamespaces);
+					this.ConvertDirectory(directory, wildcards, Path.Combine(targetDir, Path.GetFileName(directory)), true, overwriteExistingFiles, fixNamespaces);
 					k++;
 				}
 			}
@@ -300,8 +294,7 @@ public sealed class FileConverter
 					catch (Exception ex)
 					{
 						ProjectData.SetProjectError(ex);
-						Exception ex2 = ex;
-						args.SetStatus(ConversionEventArgs.ProcessingStatus.Skipped_Error, ex2.Message, DetectionMode.Autodetect);
+						args.SetStatus(ConversionEventArgs.ProcessingStatus.Skipped_Error, ex.Message, DetectionMode.Autodetect);
 						FileConverter.AfterFileProcessedHandler afterHandler4 = this.afterFileProcessed;
 						if (afterHandler4 != null)
 						{
@@ -315,11 +308,10 @@ public sealed class FileConverter
 		catch (ConversionException conversionEx)
 		{
 			ProjectData.SetProjectError(conversionEx);
-			ConversionException conversionEx2 = conversionEx;
 			FileConverter.AfterFileProcessedHandler afterHandler5 = this.afterFileProcessed;
 			if (afterHandler5 != null)
 			{
-				afterHandler5(this, new ConversionEventArgs(ConversionEventArgs.ItemKind.CodeFile, sourceFile, "", targetFile, "", ConversionEventArgs.ProcessingStatus.Skipped_Error, (DetectionMode)this.direction, conversionEx2.Description));
+				afterHandler5(this, new ConversionEventArgs(ConversionEventArgs.ItemKind.CodeFile, sourceFile, "", targetFile, "", ConversionEventArgs.ProcessingStatus.Skipped_Error, (DetectionMode)this.direction, conversionEx.Description));
 			}
 			ProjectData.ClearProjectError();
 		}

@@ -333,8 +333,7 @@ static partial class ParserGenerator{
 	private static string Capitalise(string e){
 		// Throws on an empty string, since index 0 does not exist; only the first character
 		// changes.
-		string res = char.ToUpperInvariant(e[0]) + e.Substring(1);
-		return res;
+		return char.ToUpperInvariant(e[0]) + e.Substring(1);
 	}
 	
     /// <summary>
