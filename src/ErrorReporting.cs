@@ -67,15 +67,15 @@ public class ErrorReporter
             return output.ToString();
         }
     }
-    void WriteComment(int indent, int column, int line)
+    void WriteComment(int line, int column, int number)
     {
-        output.Append(String.Format(Resources.commentFormatString, new Object[] { indent, column, line }));
+        output.Append(String.Format(Resources.commentFormatString, new Object[] { line, column, number }));
         output.Append(Resources.commentNewline);
         this.count++;
     }
-    void WriteTag(int indent, int column, String name)
+    void WriteTag(int line, int column, String text)
     {
-        output.Append(String.Format(Resources.tagFormatString, new Object[] { indent, column, name }));
+        output.Append(String.Format(Resources.tagFormatString, new Object[] { line, column, text }));
         output.Append(Resources.tagNewline);
         this.count++;
     }

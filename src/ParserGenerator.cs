@@ -330,10 +330,10 @@ static partial class ParserGenerator{
 		}
 	}
 	
-	private static string Capitalise(string e){
+	private static string Capitalise(string word){
 		// Throws on an empty string, since index 0 does not exist; only the first character
 		// changes.
-		return char.ToUpperInvariant(e[0]) + e.Substring(1);
+		return char.ToUpperInvariant(word[0]) + word.Substring(1);
 	}
 	
     /// <summary>
